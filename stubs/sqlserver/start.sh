@@ -2,7 +2,7 @@
 # Stand-in for the office's SQL Server: starts PostgreSQL 15, creates the database obralor
 # (role obralor/obralor) from db/schema.sql, builds and starts the TDS stand-in (SqlServerStandIn)
 # on 127.0.0.1:1433 in the background (log: /tmp/sqlserver-standin.log) and returns once it listens.
-# Run as root; safe to run again (the earlier stand-in is stopped; the database is made anew only when the schema changed).
+# Run as root; safe to run again (a running stand-in is kept unless rebuilt; the database is made anew only when the schema changed).
 set -e
 HERE="$(cd "$(dirname "$0")" && pwd)"
 ROOT="$(cd "$HERE/../.." && pwd)"
@@ -13,12 +13,6 @@ psql_admin() { PGOPTIONS="-c client_min_messages=warning" runuser -u postgres --
 
 pg_ctlcluster 15 main status >/dev/null 2>&1 || pg_ctlcluster 15 main start
 for i in $(seq 1 30); do psql_admin -c "SELECT 1" >/dev/null 2>&1 && break; sleep 1; done
-
-if [ -f "$PIDFILE" ] && kill -0 "$(cat "$PIDFILE")" 2>/dev/null; then
-    kill "$(cat "$PIDFILE")"
-    for i in $(seq 1 50); do kill -0 "$(cat "$PIDFILE")" 2>/dev/null || break; sleep 0.1; done
-fi
-rm -f "$PIDFILE"
 
 psql_admin -tAc "SELECT 1 FROM pg_roles WHERE rolname = 'obralor'" | grep -q 1 \
     || psql_admin -c "CREATE ROLE obralor LOGIN PASSWORD 'obralor'"
@@ -43,6 +37,13 @@ if [ $NUEVA = 1 ]; then
     psql_admin -c "COMMENT ON DATABASE obralor IS '$SUMA'"
 fi
 
+# A running stand-in is kept unless it was rebuilt or the database made anew.
+if [ -f "$PIDFILE" ] && kill -0 "$(cat "$PIDFILE")" 2>/dev/null; then
+    if [ $NUEVA = 0 ] && [ ! "$DLL" -nt "$PIDFILE" ]; then echo "SQL Server stand-in already on 127.0.0.1:1433"; exit 0; fi
+    kill "$(cat "$PIDFILE")"
+    for i in $(seq 1 50); do kill -0 "$(cat "$PIDFILE")" 2>/dev/null || break; sleep 0.1; done
+fi
+rm -f "$PIDFILE"
 nohup dotnet "$DLL" "$ROOT/db/schema.sql" >"$LOG" 2>&1 &
 echo $! >"$PIDFILE"
 for i in $(seq 1 100); do
