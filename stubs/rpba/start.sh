@@ -24,7 +24,7 @@ fi
 
 mkdir -p /etc/chromium/policies/managed
 DER=$(openssl x509 -in "$STATE/cert.pem" -outform der | base64 -w0)
-printf '{"CACertificates": ["%s"]}\n' "$DER" > /etc/chromium/policies/managed/rpba.json
+printf '{"CACertificates": ["%s"], "HttpAllowlist": ["www.rpba.gov.ar"]}\n' "$DER" > /etc/chromium/policies/managed/rpba.json
 chmod 644 /etc/chromium/policies/managed/rpba.json
 
 up() { (exec 3<>/dev/tcp/127.0.0.1/$1) 2>/dev/null; }
