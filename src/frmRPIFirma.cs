@@ -131,10 +131,9 @@ namespace OBRALOR.CapaWEB
             MiVariable = MiVariable + "Estado de las solicitudes realizadas por número de operación o rango de fechas;";
 
             Char delimitador = ';';
-            // Every entry, the last one included, ends in ';', so Split also returns a trailing
-            // empty string. The grid gets 28 rows: 27 named forms plus one blank row with ID 28.
-            // Clicking the blank row (index 27) signs in but matches no case below.
-            var listaCampos = MiVariable.Split(delimitador);
+            // Every entry, the last one included, ends in ';'; the empty string after the last one
+            // is dropped, so the grid gets the 27 named forms.
+            var listaCampos = MiVariable.Split(new[] { delimitador }, StringSplitOptions.RemoveEmptyEntries);
 
             int consecutivo = 0;
 
@@ -522,21 +521,18 @@ namespace OBRALOR.CapaWEB
                                     driver.FindElement(By.Name("superficie")).SendKeys(registro1["SUPERFICIE"].ToString().Trim());
                                 }
                             }
-                            // The party names are built inside the property loop, so this runs
-                            // once for every property row, checked or not. SendKeys appends to
-                            // what the field already holds.
-                            string nombres1 = "";
-                            foreach (DataGridViewRow FilaParte in dtPartes.Rows)
-                            {
-                                if (Convert.ToBoolean(FilaParte.Cells["SELECCION"].Value))
-                                {
-                                    // The selected parties are joined with ", ". For example, two
-                                    // checked rows give "PEREZ JUAN, GOMEZ ANA".
-                                    if(nombres1 == "") nombres1 = FilaParte.Cells["PARTE"].Value.ToString(); else nombres1 = nombres1 + ", " + FilaParte.Cells["PARTE"].Value.ToString();
-                                }
-                            }
-                            driver.FindElement(By.Name("titularDominio1")).SendKeys((nombres1));
                         }
+                        string nombres1 = "";
+                        foreach (DataGridViewRow FilaParte in dtPartes.Rows)
+                        {
+                            if (Convert.ToBoolean(FilaParte.Cells["SELECCION"].Value))
+                            {
+                                // The selected parties are joined with ", ". For example, two
+                                // checked rows give "PEREZ JUAN, GOMEZ ANA".
+                                if(nombres1 == "") nombres1 = FilaParte.Cells["PARTE"].Value.ToString(); else nombres1 = nombres1 + ", " + FilaParte.Cells["PARTE"].Value.ToString();
+                            }
+                        }
+                        driver.FindElement(By.Name("titularDominio1")).SendKeys((nombres1));
                         break;
                     case 2:
                     case 3:
@@ -642,16 +638,16 @@ namespace OBRALOR.CapaWEB
                                     driver.FindElement(By.Name("designacion")).SendKeys(designacion);
                                 }
                             }
-                            string nombres = "";
-                            foreach (DataGridViewRow FilaParte in dtPartes.Rows)
-                            {
-                                if (Convert.ToBoolean(FilaParte.Cells["SELECCION"].Value))
-                                {
-                                    if(nombres == "")nombres = FilaParte.Cells["PARTE"].Value.ToString(); else nombres = nombres + ", " + FilaParte.Cells["PARTE"].Value.ToString();
-                                }
-                            }
-                            driver.FindElement(By.Name("titularesYObservaciones")).SendKeys((nombres));
                         }
+                        string nombres = "";
+                        foreach (DataGridViewRow FilaParte in dtPartes.Rows)
+                        {
+                            if (Convert.ToBoolean(FilaParte.Cells["SELECCION"].Value))
+                            {
+                                if(nombres == "")nombres = FilaParte.Cells["PARTE"].Value.ToString(); else nombres = nombres + ", " + FilaParte.Cells["PARTE"].Value.ToString();
+                            }
+                        }
+                        driver.FindElement(By.Name("titularesYObservaciones")).SendKeys((nombres));
                         break;
                     case 4:
                     case 5:
@@ -986,16 +982,16 @@ namespace OBRALOR.CapaWEB
                                     driver.FindElement(By.Name("designacion")).SendKeys(designacion);
                                 }
                             }
-                            string nombres2 = "";
-                            foreach (DataGridViewRow FilaParte in dtPartes.Rows)
-                            {
-                                if (Convert.ToBoolean(FilaParte.Cells["SELECCION"].Value))
-                                {
-                                    if(nombres2 == "") nombres2 = FilaParte.Cells["PARTE"].Value.ToString(); else nombres2 = nombres2 + ", " + FilaParte.Cells["PARTE"].Value.ToString();
-                                }
-                            }
-                            driver.FindElement(By.Name("titularesYObservaciones")).SendKeys((nombres2));
                         }
+                        string nombres2 = "";
+                        foreach (DataGridViewRow FilaParte in dtPartes.Rows)
+                        {
+                            if (Convert.ToBoolean(FilaParte.Cells["SELECCION"].Value))
+                            {
+                                if(nombres2 == "") nombres2 = FilaParte.Cells["PARTE"].Value.ToString(); else nombres2 = nombres2 + ", " + FilaParte.Cells["PARTE"].Value.ToString();
+                            }
+                        }
+                        driver.FindElement(By.Name("titularesYObservaciones")).SendKeys((nombres2));
                         break;
                     case 12:
                     case 13:
@@ -1010,24 +1006,22 @@ namespace OBRALOR.CapaWEB
                         }
                         conexion1.Close();
 
+                        sql1 = "SELECT * from ASUNTOS WHERE C_ASUNTO = " + WC_Asunto;
+                        conexion1 = new SqlConnection(Program.Variables.WBaseMG);
+                        SqlCommand1 = new SqlCommand(sql1, conexion1);
+                        registro1 = null;
+                        conexion1.Open();
+                        registro1 = SqlCommand1.ExecuteReader();
+                        if (registro1.HasRows == true)
+                        {
+                            registro1.Read();
+                            string MiPartida = registro1["FOLIO"].ToString() + "-" + Convert.ToDateTime(registro1["FECHA"].ToString()).Year + "-";
+                            driver.FindElement(By.Name("inscripcionDominioFolioAnioLegajoDH")).SendKeys(MiPartida);
+                        }
+                        conexion1.Close();
+
                         foreach (DataGridViewRow Fila in dgInmueble.Rows)
                         {
-                            // The case query and folio entry run once for every property row,
-                            // checked or not, so the folio text is appended once per row.
-                            sql1 = "SELECT * from ASUNTOS WHERE C_ASUNTO = " + WC_Asunto;
-                            conexion1 = new SqlConnection(Program.Variables.WBaseMG);
-                            SqlCommand1 = new SqlCommand(sql1, conexion1);
-                            registro1 = null;
-                            conexion1.Open();
-                            registro1 = SqlCommand1.ExecuteReader();
-                            if (registro1.HasRows == true)
-                            {
-                                registro1.Read();
-                                string MiPartida = registro1["FOLIO"].ToString() + "-" + Convert.ToDateTime(registro1["FECHA"].ToString()).Year + "-";
-                                driver.FindElement(By.Name("inscripcionDominioFolioAnioLegajoDH")).SendKeys(MiPartida);
-                            }
-                            conexion1.Close();
-
                             if (Convert.ToBoolean(Fila.Cells["SEL_INMUEBLE"].Value))
                             {
                                 sql1 = "SELECT INMPBA.*, INMPBA_UF_UC.NUMERO AS UFUC FROM INMPBA LEFT JOIN INMPBA_UF_UC ON INMPBA_UF_UC.C_INMUEBLE = INMPBA.C_INMUEBLE WHERE INMPBA_UF_UC.C_INMUEBLE = " + Convert.ToInt32(Fila.Cells["C_INMUEBLE"].Value);
@@ -1073,19 +1067,18 @@ namespace OBRALOR.CapaWEB
                                     driver.FindElement(By.Name("superficie")).SendKeys(registro1["SUPERFICIE"].ToString().Trim());
                                 }
                             }
-
-                            string nombres3 = "";
-                            foreach (DataGridViewRow FilaParte in dtPartes.Rows)
-                            {
-                                if (Convert.ToBoolean(FilaParte.Cells["SELECCION"].Value))
-                                {
-                                    if(nombres3 == "") nombres3 = FilaParte.Cells["PARTE"].Value.ToString(); else nombres3 = nombres3 + ", " + FilaParte.Cells["PARTE"].Value.ToString();
-                                }
-                            }
-                            // For these copy forms the party names go into 'continuacion' instead
-                            // of a title field.
-                            driver.FindElement(By.Name("continuacion")).SendKeys((nombres3));
                         }
+                        string nombres3 = "";
+                        foreach (DataGridViewRow FilaParte in dtPartes.Rows)
+                        {
+                            if (Convert.ToBoolean(FilaParte.Cells["SELECCION"].Value))
+                            {
+                                if(nombres3 == "") nombres3 = FilaParte.Cells["PARTE"].Value.ToString(); else nombres3 = nombres3 + ", " + FilaParte.Cells["PARTE"].Value.ToString();
+                            }
+                        }
+                        // For these copy forms the party names go into 'continuacion' instead
+                        // of a title field.
+                        driver.FindElement(By.Name("continuacion")).SendKeys((nombres3));
                         break;
                     case 14:
                     case 15:
