@@ -635,9 +635,7 @@ namespace OBRALOR.CapaWEB
                             WError = "medidaslinderos";
                             driver.FindElement(By.Name("medidaslinderos")).SendKeys(registro["MEDLIN"].ToString().Trim());
 
-                            // WError is cleared here, so a failure on the area field is reported
-                            // as a page load error, not as a datum error.
-                            WError = "";
+                            WError = "superficie";
                             driver.FindElement(By.Name("superficie")).SendKeys(registro["SUPERFICIE"].ToString().Trim());
                         }
                         conexion.Close();
