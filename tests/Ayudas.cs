@@ -20,6 +20,13 @@ namespace OBRALOR.Tests
                 + string.Join(", ", campos.Select(c => "@" + c.Name)) + ")", Fila);
         }
 
+        /// <summary>Borra de cada "TABLA.CLAVE" las filas cuya clave cae en el rango de la prueba.</summary>
+        public static void Borrar(int Desde, int Hasta, params string[] TablasClaves)
+        {
+            foreach (string t in TablasClaves)
+                Ejecutar("DELETE FROM " + t.Replace(".", " WHERE ") + " BETWEEN @D AND @H", new { D = Desde, H = Hasta });
+        }
+
         public static void Ejecutar(string Sql, object Parametros = null)
         {
             using (SqlCommand comando = Comando(Sql, Parametros))

@@ -16,10 +16,9 @@ namespace OBRALOR.Tests
 
         public PruebasMinuta()
         {
-            foreach (string t in new[] { "ASUNTOS:C_ASUNTO", "NOTARIOS:C_NOTARIO", "NOTARIOS_CLAVES_WEB:C_NOTARIO", "INMPBA:C_INMUEBLE",
-                "INMPBA_PARTIDAS:C_INMUEBLE", "T_PARTIDAS:C_PARTIDA", "PARTES:ID_PARTE", "T_PARTES:C_PARTE",
-                "PARTICIPANTES:ID_PARTICIPANTE", "T_PARTICIPANTES:C_PARTICIPANTE" })
-                Base.Ejecutar("DELETE FROM " + t.Split(':')[0] + " WHERE " + t.Split(':')[1] + " BETWEEN 2000 AND 2999");
+            Base.Borrar(2000, 2999, "ASUNTOS.C_ASUNTO", "NOTARIOS.C_NOTARIO", "NOTARIOS_CLAVES_WEB.C_NOTARIO", "INMPBA.C_INMUEBLE",
+                "INMPBA_PARTIDAS.C_INMUEBLE", "T_PARTIDAS.C_PARTIDA", "PARTES.ID_PARTE", "T_PARTES.C_PARTE",
+                "PARTICIPANTES.ID_PARTICIPANTE", "T_PARTICIPANTES.C_PARTICIPANTE");
 
             Base.Insertar("NOTARIOS", new { C_NOTARIO = 2001, PREFIJO = "Esc. Ibáñez" });
             Base.Insertar("NOTARIOS", new { C_NOTARIO = 2002, PREFIJO = "Esc. Sin Clave" });

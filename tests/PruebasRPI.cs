@@ -17,19 +17,15 @@ namespace OBRALOR.Tests
     {
         const string Mail1 = "nunez@escribania.test", Mail2 = "otero@escribania.test";
 
-        static readonly string[,] Claves = {
-            { "ASUNTOS", "C_ASUNTO" }, { "NOTARIOS", "C_NOTARIO" }, { "NOTARIOS_EMAIL", "C_NOTARIO" },
-            { "INMPBA", "C_INMUEBLE" }, { "INMPBA_PARTIDAS", "C_INMUEBLE" }, { "INMPBA_UF_UC", "C_INMUEBLE" },
-            { "T_PARTIDAS", "C_PARTIDA" }, { "T_PARTES", "C_PARTE" }, { "PARTES", "ID_PARTE" },
-            { "T_PARTICIPANTES", "C_PARTICIPANTE" }, { "PARTICIPANTES", "ID_PARTICIPANTE" },
-            { "CLIENTES", "C_CLIENTE" }, { "CLIENTES_CATEGORIAS", "C_CLIENTE" }, { "CLIENTES_DOCUMENTOS", "C_CLIENTE" },
-            { "CLIENTES_SOCIEDAD", "C_CLIENTE" }, { "T_TRAMITE", "C_TRAMITE" }, { "TRAMITES", "ID_TRAMITE" } };
-
         /// <summary>Borra el rango 1000-1999 y carga el asunto 1001.</summary>
         static void Caso()
         {
-            for (int i = 0; i < Claves.GetLength(0); i++)
-                Base.Ejecutar("DELETE FROM " + Claves[i, 0] + " WHERE " + Claves[i, 1] + " BETWEEN @D AND @H", new { D = 1000, H = 1999 });
+            Base.Borrar(1000, 1999, "ASUNTOS.C_ASUNTO", "NOTARIOS.C_NOTARIO", "NOTARIOS_EMAIL.C_NOTARIO",
+                "INMPBA.C_INMUEBLE", "INMPBA_PARTIDAS.C_INMUEBLE", "INMPBA_UF_UC.C_INMUEBLE",
+                "T_PARTIDAS.C_PARTIDA", "T_PARTES.C_PARTE", "PARTES.ID_PARTE",
+                "T_PARTICIPANTES.C_PARTICIPANTE", "PARTICIPANTES.ID_PARTICIPANTE",
+                "CLIENTES.C_CLIENTE", "CLIENTES_CATEGORIAS.C_CLIENTE", "CLIENTES_DOCUMENTOS.C_CLIENTE",
+                "CLIENTES_SOCIEDAD.C_CLIENTE", "T_TRAMITE.C_TRAMITE", "TRAMITES.ID_TRAMITE");
 
             Base.Insertar("NOTARIOS", new { C_NOTARIO = 1001, PREFIJO = "Esc. Núñez (1001)", APELLIDO = "Núñez", NOMBRES = "José María", CARNET = "5678", C_REGISTRO = 12, C_CONDICION = 4, C_PARTIDO_NOTARIAL = 45, JURISDICCION = 1 });
             Base.Insertar("NOTARIOS", new { C_NOTARIO = 1002, PREFIJO = "Esc. Otero (1002)", APELLIDO = "Otero", NOMBRES = "Ana", CARNET = "91", C_REGISTRO = 3, C_CONDICION = 2, C_PARTIDO_NOTARIAL = 7, JURISDICCION = 22 });

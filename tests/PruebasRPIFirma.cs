@@ -23,14 +23,10 @@ namespace OBRALOR.Tests
 
         public PruebasRPIFirma()
         {
-            foreach (string t in new[] { "ASUNTOS.C_ASUNTO", "NOTARIOS.C_NOTARIO", "NOTARIOS_CLAVES_WEB.C_NOTARIO",
+            Base.Borrar(3000, 3999, "ASUNTOS.C_ASUNTO", "NOTARIOS.C_NOTARIO", "NOTARIOS_CLAVES_WEB.C_NOTARIO",
                 "INMPBA.C_INMUEBLE", "INMPBA_UF_UC.C_INMUEBLE", "INMPBA_PARTIDAS.C_INMUEBLE", "T_PARTIDAS.C_PARTIDA",
                 "T_PARTES.C_PARTE", "PARTES.ID_PARTE", "T_PARTICIPANTES.C_PARTICIPANTE", "PARTICIPANTES.ID_PARTICIPANTE",
-                "CLIENTES.C_CLIENTE", "CLIENTES_DOCUMENTOS.C_CLIENTE", "CLIENTES_SOCIEDAD.C_CLIENTE" })
-            {
-                string[] p = t.Split('.');
-                Base.Ejecutar("DELETE FROM " + p[0] + " WHERE " + p[1] + " BETWEEN @D AND @H", new { D = 3000, H = 3999 });
-            }
+                "CLIENTES.C_CLIENTE", "CLIENTES_DOCUMENTOS.C_CLIENTE", "CLIENTES_SOCIEDAD.C_CLIENTE");
         }
 
         /// <summary>
