@@ -850,9 +850,9 @@ namespace OBRALOR.CapaWEB
                                 if (registro1.HasRows == true)
                                 {
                                     registro1.Read();
-                                    // Only companies with a client record are filled. There is no
-                                    // break, so each checked company types into the same fields
-                                    // and the values are appended.
+                                    // Only companies with a client record are filled. The break
+                                    // stops after the first checked party, so a person checked
+                                    // first ends the loop without filling anything.
                                     if (!Convert.ToBoolean(registro1["PERSONA_FISICA"].ToString()))
                                     {
                                         if(Convert.ToInt32(registro1["C_CLIENTE"].ToString()) > 0)
@@ -904,6 +904,7 @@ namespace OBRALOR.CapaWEB
                                     }
                                 }
                                 conexion1.Close();
+                                break;
                             }
                         }
                         break;
@@ -1188,9 +1189,8 @@ namespace OBRALOR.CapaWEB
                                 break;
                         }
                         conexion1.Close();
-                        // This loop does not check SELECCION. It takes the first party that is not
-                        // a physical person, whether checked or not, and the break stops after
-                        // that one. If none match, nothing is filled.
+                        // It takes the first checked party that is not a physical person, and the
+                        // break stops after that one. If none match, nothing is filled.
                         foreach (DataGridViewRow Fila in dtPartes.Rows)
                         {
                             sql1 = "SELECT PARTES.* FROM PARTES WHERE ID_PARTE = @ID_PARTE";
@@ -1203,7 +1203,7 @@ namespace OBRALOR.CapaWEB
                             if (registro1.HasRows == true)
                             {
                                 registro1.Read();
-                                if (!Convert.ToBoolean(registro1["PERSONA_FISICA"].ToString()))
+                                if (Convert.ToBoolean(Fila.Cells["SELECCION"].Value) && !Convert.ToBoolean(registro1["PERSONA_FISICA"].ToString()))
                                 {
                                     driver.FindElement(By.Name("nombreSociedad")).SendKeys(Varias.SacoAcentos(registro1["APELLIDO"].ToString()));
 

@@ -63,6 +63,16 @@ namespace OBRALOR.Tests
             Base.Insertar("CLIENTES_SOCIEDAD", new { C_CLIENTE = 3012, C_SOCIEDAD_RPI = 4 });
         }
 
+        /// <summary>A second company on the case, last in the parties grid, with its CUIT and company type.</summary>
+        static void Otra_Sociedad()
+        {
+            Base.Insertar("T_PARTES", new { C_PARTE = 3004, DESCRIPCION = "Fiador" });
+            Base.Insertar("PARTES", new { ID_PARTE = 3014, C_ASUNTO = Asunto, C_PARTE = 3004, C_CLIENTE = 3014, APELLIDO = "Inversora Norte S.R.L.", NOMBRES = "", PERSONA_FISICA = false });
+            Base.Insertar("CLIENTES", new { C_CLIENTE = 3014, APELLIDO = "Inversora Norte S.R.L." });
+            Base.Insertar("CLIENTES_DOCUMENTOS", new { C_CLIENTE = 3014, C_DOCUMENTO = 80, DESCRIPCION = "30-11122233-4" });
+            Base.Insertar("CLIENTES_SOCIEDAD", new { C_CLIENTE = 3014, C_SOCIEDAD_RPI = 7 });
+        }
+
         static void Inmueble(int C_Inmueble, string Subparcela, int Segun)
         {
             Base.Insertar("INMPBA", new { C_INMUEBLE = C_Inmueble, C_ASUNTO = Asunto, CALLE = "Calle 7", NRO = "1450", PISO = "2B",
@@ -199,9 +209,12 @@ namespace OBRALOR.Tests
         public void F5_Certificado_de_inhibicion_de_sociedad()
         {
             Caso();
+            Otra_Sociedad();
             using (Ventana v = new Ventana("frmRPIFirma", Asunto))
             {
+                // Both companies ticked: the form holds one, the first.
                 Marcar(v, "dtPartes", 1);
+                Marcar(v, "dtPartes", 3);
                 Abrir(v, 8);
                 Pagina(v, "certInhibicionSociedad.html?tramite=simple", "motivosAgregados=3,7",
                     "nombreSociedad=Construccion Sur S.A.", "cuit=30712345679", "tipoSocietario=4");
@@ -274,12 +287,14 @@ namespace OBRALOR.Tests
         public void F9_Informe_de_inhibicion_de_sociedad()
         {
             Caso();
+            Otra_Sociedad();
             using (Ventana v = new Ventana("frmRPIFirma", Asunto))
             {
-                Marcar(v, "dtPartes", 1);
+                // Only the second company ticked: it is sent, not the first one on the case.
+                Marcar(v, "dtPartes", 3);
                 Abrir(v, 19);
-                Pagina(v, "infInhibicionSociedad.html?tramite=urgente", "nombreSociedad=Construccion Sur S.A.",
-                    "tipoSocietario=4", "cuit=30712345679");
+                Pagina(v, "infInhibicionSociedad.html?tramite=urgente", "nombreSociedad=Inversora Norte S.R.L.",
+                    "tipoSocietario=7", "cuit=30111222334");
             }
         }
 
