@@ -163,8 +163,8 @@ namespace OBRALOR.CapaWEB
 
                     WError = "motivos ARBA";
                     // The subject (WC_Asunto) holds up to five reason codes, ARBA1 to ARBA5. Each
-                    // one greater than zero is selected in the "motivos" list. Zero means the slot
-                    // is unused.
+                    // one greater than zero is selected in the "motivos" list. Zero or NULL means
+                    // the slot is unused.
                     SConsultaS = "SELECT * from ASUNTOS WHERE C_ASUNTO = @asunto";
 
                     conexion = new SqlConnection(Program.Variables.WBaseMG);
@@ -179,29 +179,27 @@ namespace OBRALOR.CapaWEB
                     {
                         registro.Read();
 
-                        // Each slot is converted to an integer before it is compared. A null or
-                        // blank slot therefore throws, and the whole fill stops at "motivos ARBA".
-                        if (Convert.ToInt32(registro["ARBA1"].ToString()) > 0)
+                        if (registro["ARBA1"] != DBNull.Value && Convert.ToInt32(registro["ARBA1"].ToString()) > 0)
                         {
                             var arbaElegido = new SelectElement(driver.FindElement(By.Id("motivos")));
                             arbaElegido.SelectByValue(registro["ARBA1"].ToString());
                         }
-                        if (Convert.ToInt32(registro["ARBA2"].ToString()) > 0)
+                        if (registro["ARBA2"] != DBNull.Value && Convert.ToInt32(registro["ARBA2"].ToString()) > 0)
                         {
                             var arbaElegido = new SelectElement(driver.FindElement(By.Id("motivos")));
                             arbaElegido.SelectByValue(registro["ARBA2"].ToString());
                         }
-                        if (Convert.ToInt32(registro["ARBA3"].ToString()) > 0)
+                        if (registro["ARBA3"] != DBNull.Value && Convert.ToInt32(registro["ARBA3"].ToString()) > 0)
                         {
                             var arbaElegido = new SelectElement(driver.FindElement(By.Id("motivos")));
                             arbaElegido.SelectByValue(registro["ARBA3"].ToString());
                         }
-                        if (Convert.ToInt32(registro["ARBA4"].ToString()) > 0)
+                        if (registro["ARBA4"] != DBNull.Value && Convert.ToInt32(registro["ARBA4"].ToString()) > 0)
                         {
                             var arbaElegido = new SelectElement(driver.FindElement(By.Id("motivos")));
                             arbaElegido.SelectByValue(registro["ARBA4"].ToString());
                         }
-                        if (Convert.ToInt32(registro["ARBA5"].ToString()) > 0)
+                        if (registro["ARBA5"] != DBNull.Value && Convert.ToInt32(registro["ARBA5"].ToString()) > 0)
                         {
                             var arbaElegido = new SelectElement(driver.FindElement(By.Id("motivos")));
                             arbaElegido.SelectByValue(registro["ARBA5"].ToString());
@@ -499,27 +497,27 @@ namespace OBRALOR.CapaWEB
                 {
                     registro.Read();
 
-                    if (Convert.ToInt32(registro["ARBA1"].ToString()) > 0)
+                    if (registro["ARBA1"] != DBNull.Value && Convert.ToInt32(registro["ARBA1"].ToString()) > 0)
                     {
                         var arbaElegido = new SelectElement(driver.FindElement(By.Id("motivos")));
                         arbaElegido.SelectByValue(registro["ARBA1"].ToString());
                     }
-                    if (Convert.ToInt32(registro["ARBA2"].ToString()) > 0)
+                    if (registro["ARBA2"] != DBNull.Value && Convert.ToInt32(registro["ARBA2"].ToString()) > 0)
                     {
                         var arbaElegido = new SelectElement(driver.FindElement(By.Id("motivos")));
                         arbaElegido.SelectByValue(registro["ARBA2"].ToString());
                     }
-                    if (Convert.ToInt32(registro["ARBA3"].ToString()) > 0)
+                    if (registro["ARBA3"] != DBNull.Value && Convert.ToInt32(registro["ARBA3"].ToString()) > 0)
                     {
                         var arbaElegido = new SelectElement(driver.FindElement(By.Id("motivos")));
                         arbaElegido.SelectByValue(registro["ARBA3"].ToString());
                     }
-                    if (Convert.ToInt32(registro["ARBA4"].ToString()) > 0)
+                    if (registro["ARBA4"] != DBNull.Value && Convert.ToInt32(registro["ARBA4"].ToString()) > 0)
                     {
                         var arbaElegido = new SelectElement(driver.FindElement(By.Id("motivos")));
                         arbaElegido.SelectByValue(registro["ARBA4"].ToString());
                     }
-                    if (Convert.ToInt32(registro["ARBA5"].ToString()) > 0)
+                    if (registro["ARBA5"] != DBNull.Value && Convert.ToInt32(registro["ARBA5"].ToString()) > 0)
                     {
                         var arbaElegido = new SelectElement(driver.FindElement(By.Id("motivos")));
                         arbaElegido.SelectByValue(registro["ARBA5"].ToString());
@@ -533,9 +531,8 @@ namespace OBRALOR.CapaWEB
                     driver.FindElement(By.Name("folioins")).SendKeys(registro["FOLIO"].ToString());
 
                     // The year is sent only when it is after 1900. This guards against placeholder
-                    // dates; a year of 1900 or earlier leaves the field empty. A null FECHA still
-                    // throws in Convert.ToDateTime, because it becomes an empty string.
-                    if (Convert.ToDateTime(registro["FECHA"].ToString()).Year > 1900)
+                    // dates; a year of 1900 or earlier, or a NULL FECHA, leaves the field empty.
+                    if (registro["FECHA"] != DBNull.Value && Convert.ToDateTime(registro["FECHA"].ToString()).Year > 1900)
                         driver.FindElement(By.Name("anioins")).SendKeys(Convert.ToDateTime(registro["FECHA"].ToString()).Year.ToString());
                     
                 }

@@ -107,10 +107,9 @@ namespace OBRALOR.CapaWEB {
 
                     ////Inscripción Registral
                     driver.FindElement(By.Name("folioins")).SendKeys(dr["FOLIO"].ToString());
-                    // Only dates after 1900 fill the year field. This keeps placeholder dates out
-                    // of it. An empty or unparseable FECHA throws and is reported as "folio
-                    // inscripción".
-                    if (Convert.ToDateTime(dr["FECHA"].ToString()).Year > 1900)
+                    // Only dates after 1900 fill the year field. This keeps placeholder dates and a
+                    // NULL FECHA out of it.
+                    if (dr["FECHA"] != DBNull.Value && Convert.ToDateTime(dr["FECHA"].ToString()).Year > 1900)
                         driver.FindElement(By.Name("anioins")).SendKeys(Convert.ToDateTime(dr["FECHA"].ToString()).Year.ToString());
                 }
 
@@ -249,8 +248,8 @@ namespace OBRALOR.CapaWEB {
         /// <summary>
         /// Fills the second registry form from the same sources. The only additions are the
         /// enrolment number, the functional unit and the combined holders and remarks field. Any
-        /// exception ends the fill with no message, and the fields already typed stay in the
-        /// browser.
+        /// exception ends the fill with a page load message, and the fields already typed stay in
+        /// the browser.
         /// </summary>
         private void button4_Click(object sender, EventArgs e) {
             Cerrar_Driver();
@@ -426,6 +425,7 @@ namespace OBRALOR.CapaWEB {
                 }
                 driver.FindElement(By.Name("titularesyobservaciones")).SendKeys(Titulares);
             } catch {
+                MessageBox.Show("Error de Carga Página");
             }
         }
 
@@ -476,8 +476,9 @@ namespace OBRALOR.CapaWEB {
         }
         private void comboN_SelectedIndexChanged(object sender, EventArgs e) {
             // While the combo is being bound, SelectedValue can be the DataRowView itself instead
-            // of the key. The mailbox is loaded only once a real notary value is selected.
-            if (comboN.SelectedValue.ToString() == "System.Data.DataRowView")
+            // of the key. The mailbox is loaded only once a real notary value is selected, or
+            // none (the case's notary is not in the list).
+            if (Convert.ToString(comboN.SelectedValue) == "System.Data.DataRowView")
                 return;
             Cargo_EMAIL();
         }

@@ -30,9 +30,9 @@ namespace OBRALOR.CapaWEB
 
             try
             {
-                // From here on, any exception lands in the empty catch at the end. Filling stops
-                // where it failed, no message is shown, and the browser keeps whatever was typed
-                // so far.
+                // From here on, any exception lands in the catch at the end. Filling stops where
+                // it failed, a page load message is shown, and the browser keeps whatever was
+                // typed so far.
                 driver = new ChromeDriver(cdService, cdOptions);
 
                 driver.Navigate().GoToUrl("http://www.rpba.gov.ar/formularios/754FR.php");
@@ -216,7 +216,7 @@ namespace OBRALOR.CapaWEB
                 }
 
             }
-            catch { }
+            catch { MessageBox.Show("Error de Carga Página"); }
 	    }
 
 
@@ -234,8 +234,8 @@ namespace OBRALOR.CapaWEB
 
             try
             {
-                // Any exception after this point ends the filling silently in the empty catch at
-                // the end, and the browser stays open with a partly filled form.
+                // Any exception after this point ends the filling in the catch at the end with a
+                // page load message, and the browser stays open with a partly filled form.
                 driver = new ChromeDriver(cdService, cdOptions);
 
                 driver.Navigate().GoToUrl("http://www.rpba.gov.ar/formularios/754NM.php");
@@ -308,10 +308,9 @@ namespace OBRALOR.CapaWEB
 
                     driver.FindElement(By.Name("folioins")).SendKeys(thisReader["FOLIO"].ToString());
 
-                    // Dates in the year 1900 or earlier are left out of "anioins", so that field
-                    // stays empty for them. A blank FECHA throws in the conversion and ends the
-                    // filling.
-                    if (Convert.ToDateTime(thisReader["FECHA"].ToString()).Year > 1900)
+                    // A NULL FECHA or a date in the year 1900 or earlier is left out of "anioins",
+                    // so that field stays empty for them.
+                    if (thisReader["FECHA"] != DBNull.Value && Convert.ToDateTime(thisReader["FECHA"].ToString()).Year > 1900)
                         driver.FindElement(By.Name("anioins")).SendKeys(Convert.ToDateTime(thisReader["FECHA"].ToString()).Year.ToString());
 
                     // A code missing from "motivos" leaves the list unset without stopping the
@@ -414,7 +413,7 @@ namespace OBRALOR.CapaWEB
                 }
 
             }
-            catch { }
+            catch { MessageBox.Show("Error de Carga Página"); }
 
 		}
 

@@ -16,9 +16,8 @@ namespace OBRALOR.CapaWEB
     {
         /// <summary>
         /// Fills the registry's online inhibition/assignment form in a fresh Chrome session from
-        /// the notary, the matter, the checked agent and the one checked party. Any exception is
-        /// swallowed by the empty catch, so a failure leaves the browser partly filled and shows no
-        /// message.
+        /// the notary, the matter, the checked agent and the one checked party. Any exception ends
+        /// the fill with a page load message, and the browser keeps what was typed so far.
         /// </summary>
         private void button7_Click(object sender, EventArgs e)
         {
@@ -44,10 +43,8 @@ namespace OBRALOR.CapaWEB
             {
                 if (Convert.ToBoolean(fila.Cells["SELECCION"].Value) == true)
                 {
-                    // IndexOf(...) > 0 only matches when "Cesión" is not at the very start of
-                    // TIPO; a type that begins with that word leaves WTI at 2 and the form goes
-                    // out as an inhibition.
-                    if (fila.Cells["TIPO"].Value.ToString().IndexOf("Cesión",0) > 0)
+                    // "Cesión" anywhere in TIPO, its very start included, makes it an assignment.
+                    if (fila.Cells["TIPO"].Value.ToString().IndexOf("Cesión",0) >= 0)
                     {
                         WTI = 10;
                         break;                     
@@ -134,10 +131,9 @@ namespace OBRALOR.CapaWEB
                 if (registroSQL.HasRows)
                 {
                     registroSQL.Read();
-                    // ARBA1 holds the registry's reason value; zero or less leaves the motivos
-                    // list untouched. A NULL column makes Convert.ToInt32 of an empty string
-                    // throw.
-                    if (Convert.ToInt32(registroSQL["ARBA1"].ToString()) > 0)
+                    // ARBA1 holds the registry's reason value; NULL, zero or less leaves the motivos
+                    // list untouched.
+                    if (registroSQL["ARBA1"] != DBNull.Value && Convert.ToInt32(registroSQL["ARBA1"].ToString()) > 0)
                     {
                         element = new SelectElement(driver.FindElement(By.Id("motivos")));
                         element.SelectByValue(registroSQL["ARBA1"].ToString());
@@ -200,11 +196,12 @@ namespace OBRALOR.CapaWEB
                                         // documents, and the DOCUMENTO = 1 condition on
                                         // T_DOCUMENTOS restricts the type code to those flagged as
                                         // an identity document. If the client has several
-                                        // documents only the first row read is used.
+                                        // documents only the first row read is used; the DESC
+                                        // order puts identity documents first.
                                         WSQL = "SELECT T_DOCUMENTOS.C_DOCUMENTO, CLIENTES_DOCUMENTOS.DESCRIPCION AS DOCUMENTO, FEC_NAC, APELLIDO_MADRE, NOMBRES_MADRE, DGI FROM CLIENTES " +
                                                "LEFT JOIN CLIENTES_DOCUMENTOS ON CLIENTES_DOCUMENTOS.C_CLIENTE = CLIENTES.C_CLIENTE " +
                                                "LEFT JOIN T_DOCUMENTOS ON T_DOCUMENTOS.C_DOCUMENTO = CLIENTES_DOCUMENTOS.C_DOCUMENTO AND DOCUMENTO = 1 " +
-                                               "WHERE CLIENTES.C_CLIENTE = @C_CLIENTE";
+                                               "WHERE CLIENTES.C_CLIENTE = @C_CLIENTE ORDER BY T_DOCUMENTOS.DOCUMENTO DESC";
                                         conexionSQL2 = new SqlConnection(Program.Variables.WBaseMG);
                                         comandoSQL2 = new SqlCommand(WSQL, conexionSQL2);
                                         comandoSQL2.Parameters.AddWithValue("@C_CLIENTE", registroSQL["C_CLIENTE"]);
@@ -294,7 +291,7 @@ namespace OBRALOR.CapaWEB
                                         // After removing dashes the value must have at least 11
                                         // characters, split 2-8-1; for example "30-12345678-9"
                                         // becomes "30", "12345678" and "9". A shorter value makes
-                                        // Substring throw, which the outer catch swallows.
+                                        // Substring throw, which the outer catch reports.
                                         string T = registroSQL2["DESCRIPCION"].ToString().Replace("-", "").Trim();
                                         driver.FindElement(By.Name("cuit1")).SendKeys(T.Substring(0, 2));
                                         driver.FindElement(By.Name("cuit2")).SendKeys(T.Substring(2, 8));
@@ -332,7 +329,7 @@ namespace OBRALOR.CapaWEB
                                         WSQL = "SELECT T_DOCUMENTOS.C_DOCUMENTO, CLIENTES_DOCUMENTOS.DESCRIPCION AS DOCUMENTO, FEC_NAC, APELLIDO_MADRE, NOMBRES_MADRE, DGI FROM CLIENTES " +
                                                "LEFT JOIN CLIENTES_DOCUMENTOS ON CLIENTES_DOCUMENTOS.C_CLIENTE = CLIENTES.C_CLIENTE " +
                                                "LEFT JOIN T_DOCUMENTOS ON T_DOCUMENTOS.C_DOCUMENTO = CLIENTES_DOCUMENTOS.C_DOCUMENTO AND DOCUMENTO = 1 " +
-                                               "WHERE CLIENTES.C_CLIENTE = @C_CLIENTE";
+                                               "WHERE CLIENTES.C_CLIENTE = @C_CLIENTE ORDER BY T_DOCUMENTOS.DOCUMENTO DESC";
                                         conexionSQL2 = new SqlConnection(Program.Variables.WBaseMG);
                                         comandoSQL2 = new SqlCommand(WSQL, conexionSQL2);
                                         comandoSQL2.Parameters.AddWithValue("@C_CLIENTE", registroSQL["C_CLIENTE"]);
@@ -377,6 +374,7 @@ namespace OBRALOR.CapaWEB
                                             driver.FindElement(By.Name("apellidoMaterno1")).SendKeys(Varias.SacoAcentos(registroSQL2["APELLIDO_MADRE"].ToString()));
                                             driver.FindElement(By.Name("nombreMaterno1")).SendKeys(Varias.SacoAcentos(registroSQL2["NOMBRES_MADRE"].ToString()));
                                         }
+                                        conexionSQL2.Close();
                                     }
                                 }
                                 conexionSQL.Close();
@@ -387,6 +385,7 @@ namespace OBRALOR.CapaWEB
             }
             catch
             {
+                MessageBox.Show("Error de Carga Página");
             }
         }
     }

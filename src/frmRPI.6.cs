@@ -149,8 +149,9 @@ namespace OBRALOR.CapaWEB
                                     {
                                         // The LEFT JOINs keep the client row even without
                                         // documents, so the birth date and the mother's names can
-                                        // still be filled. Only the first returned row is used.
-                                        SQLBD = "SELECT T_DOCUMENTOS.C_DOCUMENTO, CLIENTES_DOCUMENTOS.DESCRIPCION AS DOCUMENTO, FEC_NAC, APELLIDO_MADRE, NOMBRES_MADRE, DGI FROM CLIENTES LEFT JOIN CLIENTES_DOCUMENTOS ON CLIENTES_DOCUMENTOS.C_CLIENTE = CLIENTES.C_CLIENTE LEFT JOIN T_DOCUMENTOS ON T_DOCUMENTOS.C_DOCUMENTO = CLIENTES_DOCUMENTOS.C_DOCUMENTO AND DOCUMENTO = 1 WHERE CLIENTES.C_CLIENTE = @C_CLIENTE";
+                                        // still be filled. Only the first returned row is used, and
+                                        // the DESC order puts identity documents first.
+                                        SQLBD = "SELECT T_DOCUMENTOS.C_DOCUMENTO, CLIENTES_DOCUMENTOS.DESCRIPCION AS DOCUMENTO, FEC_NAC, APELLIDO_MADRE, NOMBRES_MADRE, DGI FROM CLIENTES LEFT JOIN CLIENTES_DOCUMENTOS ON CLIENTES_DOCUMENTOS.C_CLIENTE = CLIENTES.C_CLIENTE LEFT JOIN T_DOCUMENTOS ON T_DOCUMENTOS.C_DOCUMENTO = CLIENTES_DOCUMENTOS.C_DOCUMENTO AND DOCUMENTO = 1 WHERE CLIENTES.C_CLIENTE = @C_CLIENTE ORDER BY T_DOCUMENTOS.DOCUMENTO DESC";
                                         SqlConnection cnBDC = new SqlConnection(Program.Variables.WBaseMG);
                                         SqlCommand cmdBDC = new SqlCommand(SQLBD, cnBDC);
                                         cmdBDC.Parameters.AddWithValue("@C_CLIENTE", drBD["C_CLIENTE"]);
@@ -294,7 +295,7 @@ namespace OBRALOR.CapaWEB
                                     //BUSCO DATOS DOCUMENTOS, FECH.NAC, MADRE ETC
                                     if (Convert.ToInt32(drBD["C_CLIENTE"].ToString()) > 0)
                                     {
-                                        SQLBD = "SELECT T_DOCUMENTOS.C_DOCUMENTO, CLIENTES_DOCUMENTOS.DESCRIPCION AS DOCUMENTO, FEC_NAC, APELLIDO_MADRE, NOMBRES_MADRE, DGI FROM CLIENTES LEFT JOIN CLIENTES_DOCUMENTOS ON CLIENTES_DOCUMENTOS.C_CLIENTE = CLIENTES.C_CLIENTE LEFT JOIN T_DOCUMENTOS ON T_DOCUMENTOS.C_DOCUMENTO = CLIENTES_DOCUMENTOS.C_DOCUMENTO AND DOCUMENTO = 1 WHERE CLIENTES.C_CLIENTE = @C_CLIENTE";
+                                        SQLBD = "SELECT T_DOCUMENTOS.C_DOCUMENTO, CLIENTES_DOCUMENTOS.DESCRIPCION AS DOCUMENTO, FEC_NAC, APELLIDO_MADRE, NOMBRES_MADRE, DGI FROM CLIENTES LEFT JOIN CLIENTES_DOCUMENTOS ON CLIENTES_DOCUMENTOS.C_CLIENTE = CLIENTES.C_CLIENTE LEFT JOIN T_DOCUMENTOS ON T_DOCUMENTOS.C_DOCUMENTO = CLIENTES_DOCUMENTOS.C_DOCUMENTO AND DOCUMENTO = 1 WHERE CLIENTES.C_CLIENTE = @C_CLIENTE ORDER BY T_DOCUMENTOS.DOCUMENTO DESC";
                                         SqlConnection cnBDC = new SqlConnection(Program.Variables.WBaseMG);
                                         SqlCommand cmdBDC = new SqlCommand(SQLBD, cnBDC);
                                         cmdBDC.Parameters.AddWithValue("@C_CLIENTE", drBD["C_CLIENTE"]);
@@ -345,9 +346,8 @@ namespace OBRALOR.CapaWEB
                                         }
                                         cnBDC.Close();
                                     }
-                                    // Here the connection is closed only when a row was found.
-                                    cnBD.Close();
                                 }
+                                cnBD.Close();
                             }
                         }
                     }
@@ -355,6 +355,7 @@ namespace OBRALOR.CapaWEB
             }
             catch 
             {
+                MessageBox.Show("Error de Carga Página");
             }
         }
 
@@ -498,7 +499,7 @@ namespace OBRALOR.CapaWEB
             }
 
             // New rows are painted red to mark them as just queued.
-            for (int fj = 0; fj < dtPartes.Columns.Count; fj++)
+            for (int fj = 0; fj < dgTramites.Columns.Count; fj++)
                 dgTramites.Rows[rowIndex].Cells[fj].Style.ForeColor = Color.Red;
         }
 

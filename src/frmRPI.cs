@@ -210,7 +210,7 @@ namespace OBRALOR.CapaWEB
             SqlConnection myConnection = new SqlConnection(Program.Variables.WBaseMG);
             string myQuery;
             
-            myQuery = "select INMPBA.*, INMPBA_PARTIDAS.DESCRIPCION AS PARTIDA, T_PARTIDAS.DESCRIPCION AS DPARTIDA  from INMPBA LEFT JOIN (INMPBA_PARTIDAS INNER JOIN T_PARTIDAS on T_PARTIDAS.C_PARTIDA = INMPBA_PARTIDAS.C_PARTIDA) ON INMPBA_PARTIDAS.C_INMUEBLE = INMPBA.C_INMUEBLE  WHERE C_ASUNTO = @C_ASUNTO ORDER BY SUBPARCELA";
+            myQuery = "select INMPBA.*, INMPBA_PARTIDAS.DESCRIPCION AS PARTIDA, T_PARTIDAS.DESCRIPCION AS DPARTIDA  from INMPBA LEFT JOIN (INMPBA_PARTIDAS INNER JOIN T_PARTIDAS on T_PARTIDAS.C_PARTIDA = INMPBA_PARTIDAS.C_PARTIDA) ON INMPBA_PARTIDAS.C_INMUEBLE = INMPBA.C_INMUEBLE  WHERE C_ASUNTO = @C_ASUNTO ORDER BY SUBPARCELA, INMPBA.C_INMUEBLE";
             
             SqlDataAdapter myCommand = new SqlDataAdapter(myQuery, myConnection);
             myCommand.SelectCommand.Parameters.AddWithValue("@C_ASUNTO", WC_Asunto);
@@ -223,8 +223,8 @@ namespace OBRALOR.CapaWEB
             int Aux_C_Inmueble = 0;
             int Row = 0;
             // Rows for one property arrive together because the join repeats each property once
-            // per tax entry; grouping relies on consecutive C_INMUEBLE values, so the ORDER BY
-            // must keep them adjacent or the property shows up twice.
+            // per tax entry; grouping relies on consecutive C_INMUEBLE values, which the ORDER BY
+            // on C_INMUEBLE after SUBPARCELA keeps adjacent.
             dgInmueble.AutoSizeRowsMode = DataGridViewAutoSizeRowsMode.AllCells;
             // Wrapping and AllCells row sizing let multi-line PARTIDA cells grow in height instead
             // of being cut off.
@@ -474,10 +474,10 @@ namespace OBRALOR.CapaWEB
             {
                 if (proceso.ProcessName == "chromedriver")
                 {
-                    // Only the first chromedriver process found is killed, and returning here
-                    // skips restoring the cursor below.
+                    // Only the first chromedriver process found is killed; the cursor is then
+                    // restored below.
                     proceso.Kill();
-                    return;
+                    break;
                 }
             }
 

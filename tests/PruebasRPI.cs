@@ -31,7 +31,7 @@ namespace OBRALOR.Tests
             Base.Insertar("NOTARIOS", new { C_NOTARIO = 1002, PREFIJO = "Esc. Otero (1002)", APELLIDO = "Otero", NOMBRES = "Ana", CARNET = "91", C_REGISTRO = 3, C_CONDICION = 2, C_PARTIDO_NOTARIAL = 7, JURISDICCION = 22 });
             Base.Insertar("NOTARIOS_EMAIL", new { C_NOTARIO = 1001, DESCRIPCION = Mail1 });
             Base.Insertar("NOTARIOS_EMAIL", new { C_NOTARIO = 1002, DESCRIPCION = Mail2 });
-            Base.Insertar("ASUNTOS", new { C_ASUNTO = 1001, C_NOTARIO = 1001, C_JURISDICCION = 1, ACTO = "Compraventa", FECHA = new DateTime(2019, 8, 20), NUMERO = 321, FOLIO = "345", ARBA1 = 3, ARBA2 = 17, ARBA3 = 0, ARBA4 = 0, ARBA5 = 0, ARBA_INFORME = 21 });
+            Base.Insertar("ASUNTOS", new { C_ASUNTO = 1001, C_NOTARIO = 1001, C_JURISDICCION = 1, ACTO = "Compraventa", FECHA = new DateTime(2019, 8, 20), NUMERO = 321, FOLIO = "345", ARBA1 = 3, ARBA2 = 17, ARBA3 = (int?)null, ARBA4 = 0, ARBA5 = 0, ARBA_INFORME = 21 });
 
             // Agentes: solo la categoría 3 con casillero aparece.
             Cliente(1001, "Gestoría Ríos", "Ríos", "Tomás", 1234, 3);
@@ -40,6 +40,8 @@ namespace OBRALOR.Tests
             Cliente(1011, "", "Pérez", "Juan", 0, 1, new DateTime(1980, 5, 7), "Gómez", "Inés");
             Cliente(1012, "", "Agropecuaria Santa Lucía SA", "", 0, 1);
             Cliente(1013, "", "Sánchez", "Lucía", 0, 1, new DateTime(1975, 11, 23), "Díaz", "Rosa");
+            // El CUIT antes del DNI: el formulario lleva el documento de identidad.
+            Base.Insertar("CLIENTES_DOCUMENTOS", new { C_CLIENTE = 1011, C_DOCUMENTO = 80, DESCRIPCION = "20-12345678-6" });
             Base.Insertar("CLIENTES_DOCUMENTOS", new { C_CLIENTE = 1011, C_DOCUMENTO = 96, DESCRIPCION = "12.345.678" });
             Base.Insertar("CLIENTES_DOCUMENTOS", new { C_CLIENTE = 1012, C_DOCUMENTO = 80, DESCRIPCION = "30-71234567-8" });
             Base.Insertar("CLIENTES_DOCUMENTOS", new { C_CLIENTE = 1013, C_DOCUMENTO = 90, DESCRIPCION = "5.432.100" });
@@ -422,11 +424,14 @@ namespace OBRALOR.Tests
         public void R12_751PHJ_sociedad_y_participante_en_cesion()
         {
             Caso();
+            // Un tipo que empieza con "Cesión", y un asunto sin motivo (NULL).
+            Base.Ejecutar("UPDATE T_PARTES SET DESCRIPCION = @D WHERE C_PARTE = 1002", new { D = "Cesión de derechos" });
+            Base.Ejecutar("UPDATE ASUNTOS SET ARBA1 = NULL WHERE C_ASUNTO = 1001");
             using (Ventana v = new Ventana("frmRPI", 1001))
             {
                 Tildar(v, new int[0], 1);
                 Boton(v, "button7");
-                Assert.True(Marcado(v, By.Id("inhi")));
+                Assert.True(Marcado(v, By.Id("cesion")));
                 Sociedad(v);
 
                 Ventana.Clic(Grilla(v, "dtPartes"), 1, "SELECCION");
@@ -462,6 +467,21 @@ namespace OBRALOR.Tests
                 Boton(v, "button8");
                 Persona(v, "Sanchez", "Lucia", "2", "5432100", "23", "11", "1975", "Diaz", "Rosa");
                 Assert.Empty(v.Mensajes);
+            }
+        }
+
+        [Fact]
+        public void R16_751PHJ_752FR_753PHJ_754FR_754NM_avisan_el_error_de_carga()
+        {
+            Caso();
+            // Un notario sin condición no puede cargarse como titular ni como adscripto.
+            Base.Ejecutar("UPDATE NOTARIOS SET C_CONDICION = NULL WHERE C_NOTARIO = 1001");
+            using (Ventana v = new Ventana("frmRPI", 1001))
+            {
+                Tildar(v, new[] { 0 }, 0);
+                foreach (string boton in new[] { "button4", "button5", "button6", "button7", "button8" })
+                    Boton(v, boton);
+                Assert.Equal(Enumerable.Repeat("Error de Carga Página", 5), v.Mensajes);
             }
         }
 
