@@ -168,7 +168,7 @@ namespace OBRALOR.CapaWEB
             SqlConnection conexion = new SqlConnection(Program.Variables.WBaseMG);
             string sql = "";
 
-            sql = "select INMPBA.*, INMPBA_PARTIDAS.DESCRIPCION AS PARTIDA, T_PARTIDAS.DESCRIPCION AS DPARTIDA  from INMPBA LEFT JOIN (INMPBA_PARTIDAS INNER JOIN T_PARTIDAS on T_PARTIDAS.C_PARTIDA = INMPBA_PARTIDAS.C_PARTIDA) ON INMPBA_PARTIDAS.C_INMUEBLE = INMPBA.C_INMUEBLE  WHERE C_ASUNTO = " + WC_Asunto + " ORDER BY SUBPARCELA";
+            sql = "select INMPBA.*, INMPBA_PARTIDAS.DESCRIPCION AS PARTIDA, T_PARTIDAS.DESCRIPCION AS DPARTIDA  from INMPBA LEFT JOIN (INMPBA_PARTIDAS INNER JOIN T_PARTIDAS on T_PARTIDAS.C_PARTIDA = INMPBA_PARTIDAS.C_PARTIDA) ON INMPBA_PARTIDAS.C_INMUEBLE = INMPBA.C_INMUEBLE  WHERE C_ASUNTO = " + WC_Asunto + " ORDER BY SUBPARCELA, INMPBA.C_INMUEBLE";
 
             SqlDataAdapter da = new SqlDataAdapter(sql, conexion);
             DataTable Dt = new DataTable();
@@ -188,8 +188,7 @@ namespace OBRALOR.CapaWEB
                 DataRow Padrones = Dt.Rows[a];
                 WC_Inmueble = Convert.ToInt32(Padrones["C_INMUEBLE"].ToString());
                 // A new grid row starts only when the property code changes from the previous row.
-                // Partidas are merged only while rows of the same property are adjacent in the
-                // SUBPARCELA order.
+                // The order by property code after SUBPARCELA keeps each property's rows adjacent.
                 if(InmuebleAnterior != WC_Inmueble)
                 {
                     WPosic = dgInmueble.Rows.Add();
@@ -259,15 +258,14 @@ namespace OBRALOR.CapaWEB
 
             }
             // This kills the first process named "chromedriver" on the machine, which may not be
-            // the one this form started, and then returns at once. Because of that return, the
-            // cursor is not set back to Default when a process was found.
+            // the one this form started, and then sets the cursor back to Default.
             Process[] localByName = Process.GetProcesses();
             foreach (Process process in localByName)
             {
                 if (process.ProcessName == "chromedriver")
                 {
                     process.Kill();
-                    return;
+                    break;
                 }
             }
             Cursor.Current = Cursors.Default;
@@ -416,34 +414,33 @@ namespace OBRALOR.CapaWEB
                             registro1.Read();
                             
                             // ARBA1 to ARBA5 each add one reason to the portal's act list when
-                            // greater than 0; zero skips that slot. The value must equal an option
-                            // value of 'tiposActosSelect', or SelectByValue throws. An empty
-                            // column throws in Convert.ToInt32.
-                            if (Convert.ToInt32(registro1["ARBA1"].ToString()) > 0)
+                            // greater than 0; zero or NULL skips that slot. The value must equal an
+                            // option value of 'tiposActosSelect', or SelectByValue throws.
+                            if (registro1["ARBA1"] != DBNull.Value && Convert.ToInt32(registro1["ARBA1"].ToString()) > 0)
                             {
                                 SelectElement CAT= new SelectElement(driver.FindElement(By.Id("tiposActosSelect"))); 
                                 CAT.SelectByValue(registro1["ARBA1"].ToString());
                                 driver.FindElementByXPath("//*[@id='agregarMotivo']").Click();
                             }
-                            if (Convert.ToInt32(registro1["ARBA2"].ToString()) > 0)
+                            if (registro1["ARBA2"] != DBNull.Value && Convert.ToInt32(registro1["ARBA2"].ToString()) > 0)
                             {
                                 SelectElement CAT = new SelectElement(driver.FindElement(By.Id("tiposActosSelect")));
                                 CAT.SelectByValue(registro1["ARBA2"].ToString());
                                 driver.FindElementByXPath("//*[@id='agregarMotivo']").Click();
                             }
-                            if (Convert.ToInt32(registro1["ARBA3"].ToString()) > 0)
+                            if (registro1["ARBA3"] != DBNull.Value && Convert.ToInt32(registro1["ARBA3"].ToString()) > 0)
                             {
                                 SelectElement CAT = new SelectElement(driver.FindElement(By.Id("tiposActosSelect")));
                                 CAT.SelectByValue(registro1["ARBA3"].ToString());
                                 driver.FindElementByXPath("//*[@id='agregarMotivo']").Click();
                             }
-                            if (Convert.ToInt32(registro1["ARBA4"].ToString()) > 0)
+                            if (registro1["ARBA4"] != DBNull.Value && Convert.ToInt32(registro1["ARBA4"].ToString()) > 0)
                             {
                                 SelectElement CAT = new SelectElement(driver.FindElement(By.Id("tiposActosSelect")));
                                 CAT.SelectByValue(registro1["ARBA4"].ToString());
                                 driver.FindElementByXPath("//*[@id='agregarMotivo']").Click();
                             }
-                            if (Convert.ToInt32(registro1["ARBA5"].ToString()) > 0)
+                            if (registro1["ARBA5"] != DBNull.Value && Convert.ToInt32(registro1["ARBA5"].ToString()) > 0)
                             {
                                 SelectElement CAT = new SelectElement(driver.FindElement(By.Id("tiposActosSelect")));
                                 CAT.SelectByValue(registro1["ARBA5"].ToString());
@@ -462,10 +459,8 @@ namespace OBRALOR.CapaWEB
                         {
                             if (Convert.ToBoolean(Fila.Cells["SEL_INMUEBLE"].Value))
                             {
-                                // The WHERE on INMPBA_UF_UC makes this behave as an inner join: a
-                                // property without a UF/UC row returns nothing, and its fields are
-                                // not filled.
-                                sql1 = "SELECT INMPBA.*, INMPBA_UF_UC.NUMERO AS UFUC FROM INMPBA LEFT JOIN INMPBA_UF_UC ON INMPBA_UF_UC.C_INMUEBLE = INMPBA.C_INMUEBLE WHERE INMPBA_UF_UC.C_INMUEBLE = " + Convert.ToInt32(Fila.Cells["C_INMUEBLE"].Value);
+                                // The LEFT JOIN keeps a property without a UF/UC row.
+                                sql1 = "SELECT INMPBA.*, INMPBA_UF_UC.NUMERO AS UFUC FROM INMPBA LEFT JOIN INMPBA_UF_UC ON INMPBA_UF_UC.C_INMUEBLE = INMPBA.C_INMUEBLE WHERE INMPBA.C_INMUEBLE = " + Convert.ToInt32(Fila.Cells["C_INMUEBLE"].Value);
                                 SqlCommand1 = new SqlCommand(sql1, conexion1);
                                 // conexion1 was closed after the case query and is reopened for
                                 // each selected property.
@@ -520,6 +515,7 @@ namespace OBRALOR.CapaWEB
                                     driver.FindElement(By.Name("medidasYLinderos")).SendKeys(registro1["MEDLIN"].ToString().Trim());
                                     driver.FindElement(By.Name("superficie")).SendKeys(registro1["SUPERFICIE"].ToString().Trim());
                                 }
+                                conexion1.Close();
                             }
                         }
                         string nombres1 = "";
@@ -557,31 +553,31 @@ namespace OBRALOR.CapaWEB
                         // record that the other forms read with if/Read.
                         while (registro1.Read())
                         {
-                            if (Convert.ToInt32(registro1["ARBA1"].ToString()) > 0)
+                            if (registro1["ARBA1"] != DBNull.Value && Convert.ToInt32(registro1["ARBA1"].ToString()) > 0)
                             {
                                 SelectElement CAT = new SelectElement(driver.FindElement(By.Id("tiposActosSelect")));
                                 CAT.SelectByValue(registro1["ARBA1"].ToString());
                                 driver.FindElementByXPath("//*[@id='agregarMotivo']").Click();
                             }
-                            if (Convert.ToInt32(registro1["ARBA2"].ToString()) > 0)
+                            if (registro1["ARBA2"] != DBNull.Value && Convert.ToInt32(registro1["ARBA2"].ToString()) > 0)
                             {
                                 SelectElement CAT = new SelectElement(driver.FindElement(By.Id("tiposActosSelect")));
                                 CAT.SelectByValue(registro1["ARBA2"].ToString());
                                 driver.FindElementByXPath("//*[@id='agregarMotivo']").Click();
                             }
-                            if (Convert.ToInt32(registro1["ARBA3"].ToString()) > 0)
+                            if (registro1["ARBA3"] != DBNull.Value && Convert.ToInt32(registro1["ARBA3"].ToString()) > 0)
                             {
                                 SelectElement CAT = new SelectElement(driver.FindElement(By.Id("tiposActosSelect")));
                                 CAT.SelectByValue(registro1["ARBA3"].ToString());
                                 driver.FindElementByXPath("//*[@id='agregarMotivo']").Click();
                             }
-                            if (Convert.ToInt32(registro1["ARBA4"].ToString()) > 0)
+                            if (registro1["ARBA4"] != DBNull.Value && Convert.ToInt32(registro1["ARBA4"].ToString()) > 0)
                             {
                                 SelectElement CAT = new SelectElement(driver.FindElement(By.Id("tiposActosSelect")));
                                 CAT.SelectByValue(registro1["ARBA4"].ToString());
                                 driver.FindElementByXPath("//*[@id='agregarMotivo']").Click();
                             }
-                            if (Convert.ToInt32(registro1["ARBA5"].ToString()) > 0)
+                            if (registro1["ARBA5"] != DBNull.Value && Convert.ToInt32(registro1["ARBA5"].ToString()) > 0)
                             {
                                 SelectElement CAT = new SelectElement(driver.FindElement(By.Id("tiposActosSelect")));
                                 CAT.SelectByValue(registro1["ARBA5"].ToString());
@@ -594,7 +590,7 @@ namespace OBRALOR.CapaWEB
                         {
                             if (Convert.ToBoolean(Fila.Cells["SEL_INMUEBLE"].Value))
                             {
-                                sql1 = "SELECT INMPBA.*, INMPBA_UF_UC.NUMERO AS UFUC FROM INMPBA LEFT JOIN INMPBA_UF_UC ON INMPBA_UF_UC.C_INMUEBLE = INMPBA.C_INMUEBLE WHERE INMPBA_UF_UC.C_INMUEBLE = " + Convert.ToInt32(Fila.Cells["C_INMUEBLE"].Value);
+                                sql1 = "SELECT INMPBA.*, INMPBA_UF_UC.NUMERO AS UFUC FROM INMPBA LEFT JOIN INMPBA_UF_UC ON INMPBA_UF_UC.C_INMUEBLE = INMPBA.C_INMUEBLE WHERE INMPBA.C_INMUEBLE = " + Convert.ToInt32(Fila.Cells["C_INMUEBLE"].Value);
                                 SqlCommand1 = new SqlCommand(sql1, conexion1);
                                 conexion1.Open();
                                 SqlCommand1.ExecuteNonQuery();
@@ -637,6 +633,7 @@ namespace OBRALOR.CapaWEB
                                     }
                                     driver.FindElement(By.Name("designacion")).SendKeys(designacion);
                                 }
+                                conexion1.Close();
                             }
                         }
                         string nombres = "";
@@ -802,31 +799,31 @@ namespace OBRALOR.CapaWEB
                         if (registro1.HasRows == true)
                         {
                             registro1.Read();
-                            if (Convert.ToInt32(registro1["ARBA1"].ToString()) > 0)
+                            if (registro1["ARBA1"] != DBNull.Value && Convert.ToInt32(registro1["ARBA1"].ToString()) > 0)
                             {
                                 SelectElement CAT = new SelectElement(driver.FindElement(By.Id("tiposActosSelect")));
                                 CAT.SelectByValue(registro1["ARBA1"].ToString());
                                 driver.FindElementByXPath("//*[@id='agregarMotivo']").Click();
                             }
-                            if (Convert.ToInt32(registro1["ARBA2"].ToString()) > 0)
+                            if (registro1["ARBA2"] != DBNull.Value && Convert.ToInt32(registro1["ARBA2"].ToString()) > 0)
                             {
                                 SelectElement CAT = new SelectElement(driver.FindElement(By.Id("tiposActosSelect")));
                                 CAT.SelectByValue(registro1["ARBA2"].ToString());
                                 driver.FindElementByXPath("//*[@id='agregarMotivo']").Click();
                             }
-                            if (Convert.ToInt32(registro1["ARBA3"].ToString()) > 0)
+                            if (registro1["ARBA3"] != DBNull.Value && Convert.ToInt32(registro1["ARBA3"].ToString()) > 0)
                             {
                                 SelectElement CAT = new SelectElement(driver.FindElement(By.Id("tiposActosSelect")));
                                 CAT.SelectByValue(registro1["ARBA3"].ToString());
                                 driver.FindElementByXPath("//*[@id='agregarMotivo']").Click();
                             }
-                            if (Convert.ToInt32(registro1["ARBA4"].ToString()) > 0)
+                            if (registro1["ARBA4"] != DBNull.Value && Convert.ToInt32(registro1["ARBA4"].ToString()) > 0)
                             {
                                 SelectElement CAT = new SelectElement(driver.FindElement(By.Id("tiposActosSelect")));
                                 CAT.SelectByValue(registro1["ARBA4"].ToString());
                                 driver.FindElementByXPath("//*[@id='agregarMotivo']").Click();
                             }
-                            if (Convert.ToInt32(registro1["ARBA5"].ToString()) > 0)
+                            if (registro1["ARBA5"] != DBNull.Value && Convert.ToInt32(registro1["ARBA5"].ToString()) > 0)
                             {
                                 SelectElement CAT = new SelectElement(driver.FindElement(By.Id("tiposActosSelect")));
                                 CAT.SelectByValue(registro1["ARBA5"].ToString());
@@ -936,7 +933,7 @@ namespace OBRALOR.CapaWEB
                         {
                             if (Convert.ToBoolean(Fila.Cells["SEL_INMUEBLE"].Value))
                             {
-                                sql1 = "SELECT INMPBA.*, INMPBA_UF_UC.NUMERO AS UFUC FROM INMPBA LEFT JOIN INMPBA_UF_UC ON INMPBA_UF_UC.C_INMUEBLE = INMPBA.C_INMUEBLE WHERE INMPBA_UF_UC.C_INMUEBLE = " + Convert.ToInt32(Fila.Cells["C_INMUEBLE"].Value);
+                                sql1 = "SELECT INMPBA.*, INMPBA_UF_UC.NUMERO AS UFUC FROM INMPBA LEFT JOIN INMPBA_UF_UC ON INMPBA_UF_UC.C_INMUEBLE = INMPBA.C_INMUEBLE WHERE INMPBA.C_INMUEBLE = " + Convert.ToInt32(Fila.Cells["C_INMUEBLE"].Value);
                                 SqlCommand1 = new SqlCommand(sql1, conexion1);
                                 conexion1.Open();
                                 SqlCommand1.ExecuteNonQuery();
@@ -982,6 +979,7 @@ namespace OBRALOR.CapaWEB
                                     }
                                     driver.FindElement(By.Name("designacion")).SendKeys(designacion);
                                 }
+                                conexion1.Close();
                             }
                         }
                         string nombres2 = "";
@@ -1025,7 +1023,7 @@ namespace OBRALOR.CapaWEB
                         {
                             if (Convert.ToBoolean(Fila.Cells["SEL_INMUEBLE"].Value))
                             {
-                                sql1 = "SELECT INMPBA.*, INMPBA_UF_UC.NUMERO AS UFUC FROM INMPBA LEFT JOIN INMPBA_UF_UC ON INMPBA_UF_UC.C_INMUEBLE = INMPBA.C_INMUEBLE WHERE INMPBA_UF_UC.C_INMUEBLE = " + Convert.ToInt32(Fila.Cells["C_INMUEBLE"].Value);
+                                sql1 = "SELECT INMPBA.*, INMPBA_UF_UC.NUMERO AS UFUC FROM INMPBA LEFT JOIN INMPBA_UF_UC ON INMPBA_UF_UC.C_INMUEBLE = INMPBA.C_INMUEBLE WHERE INMPBA.C_INMUEBLE = " + Convert.ToInt32(Fila.Cells["C_INMUEBLE"].Value);
                                 SqlCommand1 = new SqlCommand(sql1, conexion1);
                                 conexion1.Open();
                                 SqlCommand1.ExecuteNonQuery();
@@ -1067,6 +1065,7 @@ namespace OBRALOR.CapaWEB
                                     driver.FindElement(By.Name("medidasYLinderos")).SendKeys(registro1["MEDLIN"].ToString().Trim());
                                     driver.FindElement(By.Name("superficie")).SendKeys(registro1["SUPERFICIE"].ToString().Trim());
                                 }
+                                conexion1.Close();
                             }
                         }
                         string nombres3 = "";
@@ -1240,6 +1239,7 @@ namespace OBRALOR.CapaWEB
                                     break;
                                 }
                             }
+                            conexion1.Close();
                         }
                         conexion1.Close();
                         break;
@@ -1268,7 +1268,7 @@ namespace OBRALOR.CapaWEB
                         {
                             if (Convert.ToBoolean(Fila.Cells["SEL_INMUEBLE"].Value))
                             {
-                                sql1 = "SELECT INMPBA.*, INMPBA_UF_UC.NUMERO AS UFUC FROM INMPBA LEFT JOIN INMPBA_UF_UC ON INMPBA_UF_UC.C_INMUEBLE = INMPBA.C_INMUEBLE WHERE INMPBA_UF_UC.C_INMUEBLE = " + Convert.ToInt32(Fila.Cells["C_INMUEBLE"].Value);
+                                sql1 = "SELECT INMPBA.*, INMPBA_UF_UC.NUMERO AS UFUC FROM INMPBA LEFT JOIN INMPBA_UF_UC ON INMPBA_UF_UC.C_INMUEBLE = INMPBA.C_INMUEBLE WHERE INMPBA.C_INMUEBLE = " + Convert.ToInt32(Fila.Cells["C_INMUEBLE"].Value);
                                 SqlCommand1 = new SqlCommand(sql1, conexion1);
                                 conexion1.Open();
                                 SqlCommand1.ExecuteNonQuery();
@@ -1311,8 +1311,9 @@ namespace OBRALOR.CapaWEB
                                         if (registro1["CMANZ"].ToString().Trim() != "") designacion = designacion + " Mza. " + registro1["CMANZ"].ToString().Trim();
                                     }
                                     driver.FindElement(By.Name("designacion")).SendKeys(designacion);
-                                    // Only the first checked property with a UF/UC row is sent,
-                                    // because this break leaves the property loop.
+                                    // Only the first checked property is sent, because this break
+                                    // leaves the property loop.
+                                    conexion1.Close();
                                     break;
                                 }
                             }
@@ -1336,7 +1337,7 @@ namespace OBRALOR.CapaWEB
                         {
                             if (Convert.ToBoolean(Fila.Cells["SEL_INMUEBLE"].Value))
                             {
-                                sql1 = "SELECT INMPBA.*, INMPBA_UF_UC.NUMERO AS UFUC FROM INMPBA LEFT JOIN INMPBA_UF_UC ON INMPBA_UF_UC.C_INMUEBLE = INMPBA.C_INMUEBLE WHERE INMPBA_UF_UC.C_INMUEBLE = " + Convert.ToInt32(Fila.Cells["C_INMUEBLE"].Value);
+                                sql1 = "SELECT INMPBA.*, INMPBA_UF_UC.NUMERO AS UFUC FROM INMPBA LEFT JOIN INMPBA_UF_UC ON INMPBA_UF_UC.C_INMUEBLE = INMPBA.C_INMUEBLE WHERE INMPBA.C_INMUEBLE = " + Convert.ToInt32(Fila.Cells["C_INMUEBLE"].Value);
                                 SqlCommand1 = new SqlCommand(sql1, conexion1);
                                 conexion1.Open();
                                 SqlCommand1.ExecuteNonQuery();
@@ -1359,8 +1360,9 @@ namespace OBRALOR.CapaWEB
                                     driver.FindElement(By.Name("parcelaL")).SendKeys(Varias.CamposLetras(registro1["CPARC"].ToString().Trim()));
                                     driver.FindElement(By.Name("subparcela")).SendKeys(registro1["SUBPARCELA"].ToString().Trim());
 
-                                    // As above, only the first checked property with a UF/UC row
-                                    // is filled, and these forms take nomenclature only.
+                                    // As above, only the first checked property is filled, and
+                                    // these forms take nomenclature only.
+                                    conexion1.Close();
                                     break;
                                 }
                             }
@@ -1382,7 +1384,7 @@ namespace OBRALOR.CapaWEB
             }
             catch
             {
-                
+                MessageBox.Show("Error de Carga Página");
             }
 
         }

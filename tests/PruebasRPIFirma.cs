@@ -31,8 +31,8 @@ namespace OBRALOR.Tests
 
         /// <summary>
         /// The case: its notary with RPIFD credentials (and another key that must not be used),
-        /// reasons 3 and 7 (slot 2 empty), folio 1234 of 2015, two properties with a UF/UC (the first
-        /// with two partidas), and three parties: a person with a client (CUIT entered before the DNI), a
+        /// reasons 3 and 7 (slot 2 NULL), folio 1234 of 2015, two properties (the first a plain lot
+        /// with two partidas, the second with a UF/UC), and three parties: a person with a client (CUIT entered before the DNI), a
         /// company with CUIT and company type, and a person without a client.
         /// </summary>
         static void Caso(int Segun = 1)
@@ -41,10 +41,11 @@ namespace OBRALOR.Tests
             Base.Insertar("NOTARIOS_CLAVES_WEB", new { C_NOTARIO = 3001, C_CLAVE_WEB = "SIESBA", USUARIO = "otro", CLAVE = "otra" });
             Base.Insertar("NOTARIOS_CLAVES_WEB", new { C_NOTARIO = 3001, C_CLAVE_WEB = "RPIFD", USUARIO = "lramirez", CLAVE = "clave3001" });
             Base.Insertar("ASUNTOS", new { C_ASUNTO = Asunto, C_NOTARIO = 3001, C_JURISDICCION = 1, ACTO = "Compraventa",
-                FECHA = new DateTime(2015, 6, 10), NUMERO = 123, FOLIO = "1234", ARBA1 = 3, ARBA2 = 0, ARBA3 = 7, ARBA4 = 0, ARBA5 = 0 });
+                FECHA = new DateTime(2015, 6, 10), NUMERO = 123, FOLIO = "1234", ARBA1 = 3, ARBA2 = (int?)null, ARBA3 = 7, ARBA4 = 0, ARBA5 = 0 });
             Inmueble(3001, "2", Segun);
             // A second property, never ticked: the fills must not repeat names or folio for it.
             Inmueble(3002, "3", 2);
+            Base.Insertar("INMPBA_UF_UC", new { C_INMUEBLE = 3002, NUMERO = 1 });
             Base.Insertar("T_PARTIDAS", new { C_PARTIDA = 3001, DESCRIPCION = "Urbana" });
             Base.Insertar("T_PARTIDAS", new { C_PARTIDA = 3002, DESCRIPCION = "Rural" });
             Base.Insertar("INMPBA_PARTIDAS", new { C_INMUEBLE = 3001, C_PARTIDA = 3001, DESCRIPCION = "055-012345" });
@@ -79,7 +80,6 @@ namespace OBRALOR.Tests
                 CODIGO = 55, CCIRC = "XIV", CSECC = "B", CHACRA = "12a", QUINTA = "3", FRACC = "b", CMANZ = "45c", CPARC = "7",
                 SUBPARCELA = Subparcela, C_SEGUN = Segun, LOTE = "9", DE_ACUERDO_A = "123-45-1990",
                 MEDLIN = "NE 10 m con lote 8", SUPERFICIE = "300 m2" });
-            Base.Insertar("INMPBA_UF_UC", new { C_INMUEBLE = C_Inmueble, NUMERO = 1 });
         }
 
         /// <summary>The user ticks a row's check box in one of the case's grids.</summary>
@@ -171,6 +171,12 @@ namespace OBRALOR.Tests
                     "inscripcionDominioFolioAnioLegajoDH=1234-2015-", "designacion=" + Urbana, "medidasYLinderos=NE 10 m con lote 8",
                     "superficie=300 m2", "titularDominio1=Perez Jose Maria, Construccion Sur S.A. " }.Concat(Nomenclatura).ToArray());
                 Assert.Equal(new[] { true, false }, Radios(v, "tipoDesignacion"));
+                Assert.Empty(v.Mensajes);
+
+                // A case without a date: the folio-year field can't be built and the user is told.
+                Base.Ejecutar("UPDATE ASUNTOS SET FECHA = NULL WHERE C_ASUNTO = @A", new { A = Asunto });
+                Abrir(v, 0);
+                Assert.Equal(new[] { "Error de Carga Página" }, v.Mensajes);
             }
         }
 
