@@ -130,7 +130,7 @@ namespace OBRALOR.CapaWEB
             string sqlQuery = "";
             sqlQuery = "select INMPBA.*, INMPBA_PARTIDAS.DESCRIPCION AS PARTIDA, T_PARTIDAS.DESCRIPCION AS DPARTIDA " +
                         " from INMPBA LEFT JOIN (INMPBA_PARTIDAS INNER JOIN T_PARTIDAS on T_PARTIDAS.C_PARTIDA = INMPBA_PARTIDAS.C_PARTIDA) ON INMPBA_PARTIDAS.C_INMUEBLE = INMPBA.C_INMUEBLE " +
-                        " WHERE C_ASUNTO = @C_ASUNTO ORDER BY SUBPARCELA";
+                        " WHERE C_ASUNTO = @C_ASUNTO ORDER BY SUBPARCELA, INMPBA.C_INMUEBLE";
             SqlDataAdapter adapter = new SqlDataAdapter(sqlQuery, conn);
             adapter.SelectCommand.Parameters.AddWithValue("@C_ASUNTO", WC_Asunto);
             DataTable TableDatos = new DataTable();
@@ -148,8 +148,8 @@ namespace OBRALOR.CapaWEB
             {
                 DataRow rowDatos = TableDatos.Rows[i];
 
-                // The query returns one row per partida, joined to its property. Rows with the
-                // same C_INMUEBLE must come one after another for this grouping to work.
+                // The query returns one row per partida, joined to its property. The ORDER BY on
+                // C_INMUEBLE after SUBPARCELA brings rows of one property one after another.
                 WC_Inmueble = Convert.ToInt32(rowDatos["C_INMUEBLE"].ToString());
 
                 // A new C_INMUEBLE starts a new grid row. Each further row of the same property
@@ -272,8 +272,8 @@ namespace OBRALOR.CapaWEB
             catch 
             { 
             }
-            // The sweep kills only the first process named "chromedriver" and then leaves the
-            // method.
+            // The sweep kills only the first process named "chromedriver" and then restores the
+            // cursor.
             Process[] Procesos = Process.GetProcesses();
             foreach (Process proceso in Procesos)
             {
@@ -281,7 +281,7 @@ namespace OBRALOR.CapaWEB
                 if (proceso.ProcessName == "chromedriver")
                 {
                     proceso.Kill();
-                    return;
+                    break;
                 }
             }
             Cursor.Current = Cursors.Default;
@@ -334,8 +334,9 @@ namespace OBRALOR.CapaWEB
                 Usuario = dataReader["USUARIO"].ToString();
                 Clave = dataReader["CLAVE"].ToString();
                 // Only the year of the deed date is sent to the portal. For example, a FECHA of
-                // 14/03/2019 gives "2019".
-                anioEscritura = Convert.ToDateTime(dataReader["FECHA_ESCRITURA"].ToString()).Year.ToString();
+                // 14/03/2019 gives "2019". A NULL FECHA leaves the year empty.
+                if (dataReader["FECHA_ESCRITURA"] != DBNull.Value)
+                    anioEscritura = Convert.ToDateTime(dataReader["FECHA_ESCRITURA"].ToString()).Year.ToString();
                 nroEscritura = dataReader["NRO_ESCRITURA"].ToString();
 
             }

@@ -27,11 +27,14 @@ namespace OBRALOR.Tests
             Base.Insertar("ASUNTOS", new { C_ASUNTO = 2001, C_NOTARIO = 2001, C_JURISDICCION = 1, ACTO = "Compraventa", FECHA = new DateTime(2019, 3, 14), NUMERO = 345 });
             Base.Insertar("ASUNTOS", new { C_ASUNTO = 2002, C_NOTARIO = 2002, C_JURISDICCION = 1, ACTO = "Donación", FECHA = new DateTime(2020, 1, 2), NUMERO = 7 });
             Base.Insertar("INMPBA", new { C_INMUEBLE = 2001, C_ASUNTO = 2001, CALLE = "Calle 50", NRO = "123", PISO = "1", CCIRC = "IV", CSECC = "B", CMANZ = "12", CPARC = "5a", SUBPARCELA = "1" });
-            Base.Insertar("INMPBA", new { C_INMUEBLE = 2002, C_ASUNTO = 2001, CALLE = "Av. 7", NRO = "900", PISO = "", CCIRC = "I", CSECC = "A", CMANZ = "3", CPARC = "8", SUBPARCELA = "2" });
+            Base.Insertar("INMPBA", new { C_INMUEBLE = 2002, C_ASUNTO = 2001, CALLE = "Av. 7", NRO = "900", PISO = "", CCIRC = "I", CSECC = "A", CMANZ = "3", CPARC = "8", SUBPARCELA = "1" });
             Base.Insertar("T_PARTIDAS", new { C_PARTIDA = 2001, DESCRIPCION = "ARBA" });
             Base.Insertar("T_PARTIDAS", new { C_PARTIDA = 2002, DESCRIPCION = "Municipal" });
             Base.Insertar("INMPBA_PARTIDAS", new { C_INMUEBLE = 2001, C_PARTIDA = 2001, DESCRIPCION = "055-1234" });
+            // Both properties share SUBPARCELA, their partidas entered one of each in turn.
+            Base.Insertar("INMPBA_PARTIDAS", new { C_INMUEBLE = 2002, C_PARTIDA = 2001, DESCRIPCION = "007-1" });
             Base.Insertar("INMPBA_PARTIDAS", new { C_INMUEBLE = 2001, C_PARTIDA = 2002, DESCRIPCION = "99" });
+            Base.Insertar("INMPBA_PARTIDAS", new { C_INMUEBLE = 2002, C_PARTIDA = 2002, DESCRIPCION = "88" });
             Base.Insertar("T_PARTES", new { C_PARTE = 2001, DESCRIPCION = "Vendedor" });
             Base.Insertar("PARTES", new { ID_PARTE = 2001, C_ASUNTO = 2001, C_PARTE = 2001, APELLIDO = "Gómez", NOMBRES = "Raúl" });
             Base.Insertar("T_PARTICIPANTES", new { C_PARTICIPANTE = 2001, DESCRIPCION = "Apoderado" });
@@ -49,6 +52,7 @@ namespace OBRALOR.Tests
                 Assert.Equal("Calle 50 123 1", inmuebles.Rows[0].Cells["CALLE_N_DEP"].Value);
                 Assert.Equal("IV.B.12.5a", inmuebles.Rows[0].Cells["NOMENCLATURA"].Value);
                 Assert.Equal(new[] { "ARBA 055-1234", "Municipal 99" }, inmuebles.Rows[0].Cells["PARTIDA"].Value.ToString().Split('\n').OrderBy(p => p));
+                Assert.Equal(new[] { "ARBA 007-1", "Municipal 88" }, inmuebles.Rows[1].Cells["PARTIDA"].Value.ToString().Split('\n').OrderBy(p => p));
                 DataGridView partes = v.Campo<DataGridView>("dtPartes");
                 Assert.Equal(new[] { "Vendedor|Gomez Raul", "Apoderado (Inhibición)|Ruiz Ana", "Apoderado (Cesión)|Ruiz Ana" },
                     partes.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["TIPO"].Value + "|" + r.Cells["PARTE"].Value));
