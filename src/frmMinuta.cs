@@ -277,12 +277,16 @@ namespace OBRALOR.CapaWEB
             Process[] Procesos = Process.GetProcesses();
             foreach (Process proceso in Procesos)
             {
-
-                if (proceso.ProcessName == "chromedriver")
+                // A process that exits while the list is walked has no name any more; it is skipped.
+                try
                 {
-                    proceso.Kill();
-                    break;
+                    if (proceso.ProcessName == "chromedriver")
+                    {
+                        proceso.Kill();
+                        break;
+                    }
                 }
+                catch (InvalidOperationException) { }
             }
             Cursor.Current = Cursors.Default;
         }

@@ -472,13 +472,18 @@ namespace OBRALOR.CapaWEB
 
             foreach (Process proceso in procesos)
             {
-                if (proceso.ProcessName == "chromedriver")
+                // A process that exits while the list is walked has no name any more; it is skipped.
+                try
                 {
-                    // Only the first chromedriver process found is killed; the cursor is then
-                    // restored below.
-                    proceso.Kill();
-                    break;
+                    if (proceso.ProcessName == "chromedriver")
+                    {
+                        // Only the first chromedriver process found is killed; the cursor is then
+                        // restored below.
+                        proceso.Kill();
+                        break;
+                    }
                 }
+                catch (InvalidOperationException) { }
             }
 
             Cursor.Current = Cursors.Default;

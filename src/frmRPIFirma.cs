@@ -262,11 +262,16 @@ namespace OBRALOR.CapaWEB
             Process[] localByName = Process.GetProcesses();
             foreach (Process process in localByName)
             {
-                if (process.ProcessName == "chromedriver")
+                // A process that exits while the list is walked has no name any more; it is skipped.
+                try
                 {
-                    process.Kill();
-                    break;
+                    if (process.ProcessName == "chromedriver")
+                    {
+                        process.Kill();
+                        break;
+                    }
                 }
+                catch (InvalidOperationException) { }
             }
             Cursor.Current = Cursors.Default;
         }
