@@ -19,15 +19,15 @@ namespace OBRALOR.CapaWEB
             this.label2 = new System.Windows.Forms.Label();
             this.textEMail = new System.Windows.Forms.TextBox();
             this.panel1 = new System.Windows.Forms.Panel();
-            this.button1 = new System.Windows.Forms.Button();
-            this.button2 = new System.Windows.Forms.Button();
-            this.button3 = new System.Windows.Forms.Button();
-            this.button4 = new System.Windows.Forms.Button();
-            this.button5 = new System.Windows.Forms.Button();
-            this.button6 = new System.Windows.Forms.Button();
-            this.button7 = new System.Windows.Forms.Button();
-            this.button8 = new System.Windows.Forms.Button();
-            this.button9 = new System.Windows.Forms.Button();
+            this.Formulario750FR = new System.Windows.Forms.Button();
+            this.Formulario750NM = new System.Windows.Forms.Button();
+            this.Formulario752NM = new System.Windows.Forms.Button();
+            this.Formulario752FR = new System.Windows.Forms.Button();
+            this.Formulario754FR = new System.Windows.Forms.Button();
+            this.Formulario754NM = new System.Windows.Forms.Button();
+            this.Formulario751PHJ = new System.Windows.Forms.Button();
+            this.Formulario753PHJ = new System.Windows.Forms.Button();
+            this.Descargas = new System.Windows.Forms.Button();
             this.splitContainer2 = new System.Windows.Forms.SplitContainer();
             this.SplitPartesGestor = new System.Windows.Forms.SplitContainer();
             this.splitContainer1 = new System.Windows.Forms.SplitContainer();
@@ -186,118 +186,118 @@ namespace OBRALOR.CapaWEB
             // 
             // panel1
             // 
-            this.panel1.Controls.Add(this.button1);
-            this.panel1.Controls.Add(this.button2);
-            this.panel1.Controls.Add(this.button3);
-            this.panel1.Controls.Add(this.button4);
-            this.panel1.Controls.Add(this.button5);
-            this.panel1.Controls.Add(this.button6);
-            this.panel1.Controls.Add(this.button7);
-            this.panel1.Controls.Add(this.button8);
-            this.panel1.Controls.Add(this.button9);
+            this.panel1.Controls.Add(this.Formulario750FR);
+            this.panel1.Controls.Add(this.Formulario750NM);
+            this.panel1.Controls.Add(this.Formulario752NM);
+            this.panel1.Controls.Add(this.Formulario752FR);
+            this.panel1.Controls.Add(this.Formulario754FR);
+            this.panel1.Controls.Add(this.Formulario754NM);
+            this.panel1.Controls.Add(this.Formulario751PHJ);
+            this.panel1.Controls.Add(this.Formulario753PHJ);
+            this.panel1.Controls.Add(this.Descargas);
             this.panel1.Location = new System.Drawing.Point(12, 156);
             this.panel1.Name = "panel1";
             this.panel1.Size = new System.Drawing.Size(305, 304);
             this.panel1.TabIndex = 5;
             // 
-            // button1
+            // Formulario750FR
             // 
-            this.button1.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.button1.Location = new System.Drawing.Point(0, 0);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(305, 28);
-            this.button1.TabIndex = 0;
-            this.button1.Text = "750FR";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.Formulario750FR.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.Formulario750FR.Location = new System.Drawing.Point(0, 0);
+            this.Formulario750FR.Name = "Formulario750FR";
+            this.Formulario750FR.Size = new System.Drawing.Size(305, 28);
+            this.Formulario750FR.TabIndex = 0;
+            this.Formulario750FR.Text = "750FR";
+            this.Formulario750FR.UseVisualStyleBackColor = true;
+            this.Formulario750FR.Click += new System.EventHandler(this.Formulario750FR_Click);
             // 
-            // button2
+            // Formulario750NM
             // 
-            this.button2.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.button2.Location = new System.Drawing.Point(0, 34);
-            this.button2.Name = "button2";
-            this.button2.Size = new System.Drawing.Size(305, 28);
-            this.button2.TabIndex = 1;
-            this.button2.Text = "750NM";
-            this.button2.UseVisualStyleBackColor = true;
-            this.button2.Click += new System.EventHandler(this.button2_Click);
+            this.Formulario750NM.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.Formulario750NM.Location = new System.Drawing.Point(0, 34);
+            this.Formulario750NM.Name = "Formulario750NM";
+            this.Formulario750NM.Size = new System.Drawing.Size(305, 28);
+            this.Formulario750NM.TabIndex = 1;
+            this.Formulario750NM.Text = "750NM";
+            this.Formulario750NM.UseVisualStyleBackColor = true;
+            this.Formulario750NM.Click += new System.EventHandler(this.Formulario750NM_Click);
             // 
-            // button3
+            // Formulario752NM
             // 
-            this.button3.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.button3.Location = new System.Drawing.Point(0, 68);
-            this.button3.Name = "button3";
-            this.button3.Size = new System.Drawing.Size(305, 28);
-            this.button3.TabIndex = 2;
-            this.button3.Text = "752NM";
-            this.button3.UseVisualStyleBackColor = true;
-            this.button3.Click += new System.EventHandler(this.button3_Click);
+            this.Formulario752NM.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.Formulario752NM.Location = new System.Drawing.Point(0, 68);
+            this.Formulario752NM.Name = "Formulario752NM";
+            this.Formulario752NM.Size = new System.Drawing.Size(305, 28);
+            this.Formulario752NM.TabIndex = 2;
+            this.Formulario752NM.Text = "752NM";
+            this.Formulario752NM.UseVisualStyleBackColor = true;
+            this.Formulario752NM.Click += new System.EventHandler(this.Formulario752NM_Click);
             // 
-            // button4
+            // Formulario752FR
             // 
-            this.button4.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.button4.Location = new System.Drawing.Point(0, 102);
-            this.button4.Name = "button4";
-            this.button4.Size = new System.Drawing.Size(305, 28);
-            this.button4.TabIndex = 3;
-            this.button4.Text = "752FR";
-            this.button4.UseVisualStyleBackColor = true;
-            this.button4.Click += new System.EventHandler(this.button4_Click);
+            this.Formulario752FR.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.Formulario752FR.Location = new System.Drawing.Point(0, 102);
+            this.Formulario752FR.Name = "Formulario752FR";
+            this.Formulario752FR.Size = new System.Drawing.Size(305, 28);
+            this.Formulario752FR.TabIndex = 3;
+            this.Formulario752FR.Text = "752FR";
+            this.Formulario752FR.UseVisualStyleBackColor = true;
+            this.Formulario752FR.Click += new System.EventHandler(this.Formulario752FR_Click);
             // 
-            // button5
+            // Formulario754FR
             // 
-            this.button5.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.button5.Location = new System.Drawing.Point(0, 136);
-            this.button5.Name = "button5";
-            this.button5.Size = new System.Drawing.Size(305, 28);
-            this.button5.TabIndex = 4;
-            this.button5.Text = "754FR";
-            this.button5.UseVisualStyleBackColor = true;
-            this.button5.Click += new System.EventHandler(this.button5_Click);
+            this.Formulario754FR.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.Formulario754FR.Location = new System.Drawing.Point(0, 136);
+            this.Formulario754FR.Name = "Formulario754FR";
+            this.Formulario754FR.Size = new System.Drawing.Size(305, 28);
+            this.Formulario754FR.TabIndex = 4;
+            this.Formulario754FR.Text = "754FR";
+            this.Formulario754FR.UseVisualStyleBackColor = true;
+            this.Formulario754FR.Click += new System.EventHandler(this.Formulario754FR_Click);
             // 
-            // button6
+            // Formulario754NM
             // 
-            this.button6.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.button6.Location = new System.Drawing.Point(0, 170);
-            this.button6.Name = "button6";
-            this.button6.Size = new System.Drawing.Size(305, 28);
-            this.button6.TabIndex = 5;
-            this.button6.Text = "754NM";
-            this.button6.UseVisualStyleBackColor = true;
-            this.button6.Click += new System.EventHandler(this.button6_Click);
+            this.Formulario754NM.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.Formulario754NM.Location = new System.Drawing.Point(0, 170);
+            this.Formulario754NM.Name = "Formulario754NM";
+            this.Formulario754NM.Size = new System.Drawing.Size(305, 28);
+            this.Formulario754NM.TabIndex = 5;
+            this.Formulario754NM.Text = "754NM";
+            this.Formulario754NM.UseVisualStyleBackColor = true;
+            this.Formulario754NM.Click += new System.EventHandler(this.Formulario754NM_Click);
             // 
-            // button7
+            // Formulario751PHJ
             // 
-            this.button7.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.button7.Location = new System.Drawing.Point(0, 204);
-            this.button7.Name = "button7";
-            this.button7.Size = new System.Drawing.Size(305, 28);
-            this.button7.TabIndex = 6;
-            this.button7.Text = "751PHJ";
-            this.button7.UseVisualStyleBackColor = true;
-            this.button7.Click += new System.EventHandler(this.button7_Click);
+            this.Formulario751PHJ.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.Formulario751PHJ.Location = new System.Drawing.Point(0, 204);
+            this.Formulario751PHJ.Name = "Formulario751PHJ";
+            this.Formulario751PHJ.Size = new System.Drawing.Size(305, 28);
+            this.Formulario751PHJ.TabIndex = 6;
+            this.Formulario751PHJ.Text = "751PHJ";
+            this.Formulario751PHJ.UseVisualStyleBackColor = true;
+            this.Formulario751PHJ.Click += new System.EventHandler(this.Formulario751PHJ_Click);
             // 
-            // button8
+            // Formulario753PHJ
             // 
-            this.button8.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.button8.Location = new System.Drawing.Point(0, 238);
-            this.button8.Name = "button8";
-            this.button8.Size = new System.Drawing.Size(305, 28);
-            this.button8.TabIndex = 7;
-            this.button8.Text = "753PHJ";
-            this.button8.UseVisualStyleBackColor = true;
-            this.button8.Click += new System.EventHandler(this.button8_Click);
+            this.Formulario753PHJ.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.Formulario753PHJ.Location = new System.Drawing.Point(0, 238);
+            this.Formulario753PHJ.Name = "Formulario753PHJ";
+            this.Formulario753PHJ.Size = new System.Drawing.Size(305, 28);
+            this.Formulario753PHJ.TabIndex = 7;
+            this.Formulario753PHJ.Text = "753PHJ";
+            this.Formulario753PHJ.UseVisualStyleBackColor = true;
+            this.Formulario753PHJ.Click += new System.EventHandler(this.Formulario753PHJ_Click);
             // 
-            // button9
+            // Descargas
             // 
-            this.button9.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.button9.Location = new System.Drawing.Point(0, 272);
-            this.button9.Name = "button9";
-            this.button9.Size = new System.Drawing.Size(305, 28);
-            this.button9.TabIndex = 8;
-            this.button9.Text = "Descargas";
-            this.button9.UseVisualStyleBackColor = true;
-            this.button9.Click += new System.EventHandler(this.button9_Click);
+            this.Descargas.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.Descargas.Location = new System.Drawing.Point(0, 272);
+            this.Descargas.Name = "Descargas";
+            this.Descargas.Size = new System.Drawing.Size(305, 28);
+            this.Descargas.TabIndex = 8;
+            this.Descargas.Text = "Descargas";
+            this.Descargas.UseVisualStyleBackColor = true;
+            this.Descargas.Click += new System.EventHandler(this.Descargas_Click);
             // 
             // splitContainer2
             // 

@@ -19,7 +19,7 @@ namespace OBRALOR.CapaWEB
         /// the notary, the matter, the checked agent and the one checked party. Any exception ends
         /// the fill with a page load message, and the browser keeps what was typed so far.
         /// </summary>
-        private void button7_Click(object sender, EventArgs e)
+        private void Formulario751PHJ_Click(object sender, EventArgs e)
         {
             // WTI is 2 for an inhibition and 10 for an assignment; later only the value 2 is
             // tested, so any other value picks the assignment radio button.

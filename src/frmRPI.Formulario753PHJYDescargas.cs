@@ -12,7 +12,7 @@ namespace OBRALOR.CapaWEB
 {
     public partial class frmRPI : Form
     {
-        private void button8_Click(object sender, EventArgs e)
+        private void Formulario753PHJ_Click(object sender, EventArgs e)
         {
             // Any browser left from an earlier run is closed first, so this button only ever
             // drives one Chrome window.
@@ -402,7 +402,7 @@ namespace OBRALOR.CapaWEB
         /// Opens a fresh browser on the registry downloads page, replacing any previous one.
         /// Failures are ignored.
         /// </summary>
-        private void button9_Click(object sender, EventArgs e)
+        private void Descargas_Click(object sender, EventArgs e)
         {
             Cerrar_Driver();
 

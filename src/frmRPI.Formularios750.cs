@@ -18,7 +18,7 @@ namespace OBRALOR.CapaWEB
         /// selected owners are filled in that order. Nothing is submitted; the user reviews and
         /// sends the page.
         /// </summary>
-        private void button1_Click(object sender, EventArgs e)
+        private void Formulario750FR_Click(object sender, EventArgs e)
         {
             // Counts the ticked properties. More than one is refused. Zero is allowed: the
             // property section is then skipped and the rest of the form is still filled.
@@ -376,11 +376,11 @@ namespace OBRALOR.CapaWEB
 
         /// <summary>
         /// Opens the nominative certificate form (750NM) and fills it in the same way as
-        /// button1_Click. This one also adds the folio and year from the subject, and the
-        /// boundaries and area from the property. Unlike button1_Click, it does not check how many
+        /// Formulario750FR_Click. This one also adds the folio and year from the subject, and the
+        /// boundaries and area from the property. Unlike Formulario750FR_Click, it does not check how many
         /// properties are selected: each ticked property is typed into the same fields in turn.
         /// </summary>
-        private void button2_Click(object sender, EventArgs e)
+        private void Formulario750NM_Click(object sender, EventArgs e)
         {
             WError = "";
             

@@ -13,7 +13,7 @@ namespace OBRALOR.CapaWEB {
     public partial class frmRPI : Form {
 
         #region PROCEDIMIENTOS
-        private void button3_Click(object sender, EventArgs e) {
+        private void Formulario752NM_Click(object sender, EventArgs e) {
             WError = "";
             // Closes any browser left from an earlier click before a new ChromeDriver is started.
             Cerrar_Driver();
@@ -251,7 +251,7 @@ namespace OBRALOR.CapaWEB {
         /// exception ends the fill with a page load message, and the fields already typed stay in
         /// the browser.
         /// </summary>
-        private void button4_Click(object sender, EventArgs e) {
+        private void Formulario752FR_Click(object sender, EventArgs e) {
             Cerrar_Driver();
             ChromeDriverService _service = ChromeDriverService.CreateDefaultService();
             _service.HideCommandPromptWindow = true;

@@ -17,7 +17,7 @@ namespace OBRALOR.CapaWEB
 	    /// notary, the matter and every property ticked in the grid. The browser is left open so
 	    /// the user can review and submit the form by hand.
 	    /// </summary>
-	    private void button5_Click(object sender, EventArgs e)
+	    private void Formulario754FR_Click(object sender, EventArgs e)
 	    {
             // Runs before the field is given a new driver, so the earlier browser is dealt with
             // before its reference is lost.
@@ -224,7 +224,7 @@ namespace OBRALOR.CapaWEB
 		/// Same filling as the 754FR button, but for the 754NM form. This form also takes the
 		/// matter's folio and year.
 		/// </summary>
-		private void button6_Click(object sender, EventArgs e)
+		private void Formulario754NM_Click(object sender, EventArgs e)
 		{
             Cerrar_Driver();
             ChromeDriverService cdService = ChromeDriverService.CreateDefaultService();

@@ -268,12 +268,12 @@ namespace OBRALOR.Tests
                 Tildar(v, new[] { 0 }, 0, 1);
                 // Un clic destilda los demás inmuebles (R5): dos tildados solo pueden venir de la grilla misma.
                 Grilla(v, "dgInmueble").Rows[1].Cells["SEL_INMUEBLE"].Value = true;
-                Boton(v, "button1");
+                Boton(v, "Formulario750FR");
                 Assert.Equal(new[] { "Debe seleccionar un solo Inmueble" }, v.Mensajes);
                 Assert.Null(v.Driver);
 
                 Grilla(v, "dgInmueble").Rows[1].Cells["SEL_INMUEBLE"].Value = false;
-                Boton(v, "button1");
+                Boton(v, "Formulario750FR");
                 Assert.Single(v.Mensajes);
                 Assert.EndsWith("/formularios/750FR.php", v.Driver.Url);
                 Campos(v, "email", Mail1, "email2", Mail1, "organismo", "Col.Esc.Prov.Bs.As.", "nombre", "Jose Maria",
@@ -295,7 +295,7 @@ namespace OBRALOR.Tests
             using (Ventana v = new Ventana("frmRPI", 1001))
             {
                 Tildar(v, new[] { 0 }, 0);
-                Boton(v, "button2");
+                Boton(v, "Formulario750NM");
                 Assert.EndsWith("/formularios/750NM.php", v.Driver.Url);
                 Campos(v, "email", Mail1, "nombre", "Jose Maria", "carnetsoli", "5678", "provinciasoli", "B", "titusoli", "T",
                     "casillero", "1234", "folioins", "345", "anioins", "2019", "partidoins", "45", "circunscripcion", "14",
@@ -315,7 +315,7 @@ namespace OBRALOR.Tests
                 v.Campo<ComboBox>("comboN").SelectedValue = 1002;
                 Application.DoEvents();
                 Tildar(v, new[] { 1 }, 0, 1);
-                Boton(v, "button3");
+                Boton(v, "Formulario752NM");
                 Assert.EndsWith("/formularios/752NM.php", v.Driver.Url);
                 Campos(v, "email", Mail2, "email2", Mail2, "organismo", "Col.Esc.Prov.Bs.As.", "nombre", "Ana", "apellido", "Otero",
                     "carnetauto", "91", "registroauto", "3", "provinciaauto", "X", "tituaut", "A", "motivos", "21",
@@ -337,7 +337,7 @@ namespace OBRALOR.Tests
             using (Ventana v = new Ventana("frmRPI", 1001))
             {
                 Tildar(v, new[] { 0 }, 1);
-                Boton(v, "button4");
+                Boton(v, "Formulario752FR");
                 Assert.EndsWith("/formularios/752FR.php", v.Driver.Url);
                 Campos(v, "email", Mail1, "apellido", "Nuñez", "carnetauto", "5678", "registroauto", "12", "provinciaauto", "B",
                     "tituaut", "T", "motivos", "21", "casillero", "1234", "partidoins", "45", "matricula", "12345", "ufins", "7",
@@ -354,7 +354,7 @@ namespace OBRALOR.Tests
             using (Ventana v = new Ventana("frmRPI", 1001))
             {
                 Tildar(v, new[] { 1 });
-                Boton(v, "button5");
+                Boton(v, "Formulario754FR");
                 Assert.EndsWith("/formularios/754FR.php", v.Driver.Url);
                 Campos(v, "email2", Mail1, "nombre", "Jose Maria", "carnetauto", "5678", "registroauto", "12", "provinciaauto", "B",
                     "partidoauto", "45", "tituaut", "T", "motivos", "21", "casillero", "1234", "partidoins", "7",
@@ -371,7 +371,7 @@ namespace OBRALOR.Tests
             using (Ventana v = new Ventana("frmRPI", 1001))
             {
                 Tildar(v, new[] { 0 });
-                Boton(v, "button6");
+                Boton(v, "Formulario754NM");
                 Assert.EndsWith("/formularios/754NM.php", v.Driver.Url);
                 Campos(v, "email", Mail1, "apellido", "Nuñez", "partidoauto", "45", "tituaut", "T", "folioins", "345",
                     "anioins", "2019", "motivos", "21", "casillero", "1234", "partidoins", "45", "circunscripcion", "14",
@@ -403,12 +403,12 @@ namespace OBRALOR.Tests
             using (Ventana v = new Ventana("frmRPI", 1001))
             {
                 Tildar(v, new int[0], 0, 1);
-                Boton(v, "button7");
+                Boton(v, "Formulario751PHJ");
                 Assert.Equal(new[] { "Debe seleccionar una sola Parte" }, v.Mensajes);
                 Assert.Null(v.Driver);
 
                 Ventana.Clic(Grilla(v, "dtPartes"), 1, "SELECCION");
-                Boton(v, "button7");
+                Boton(v, "Formulario751PHJ");
                 Assert.EndsWith("/formularios/751PHJ.php", v.Driver.Url);
                 Campos(v, "email", Mail1, "organismo", "Col.Esc.Prov.Bs.As.", "nombre", "Jose Maria", "apellido", "Nuñez",
                     "carnetsoli", "5678", "registro", "12", "partidosoli", "45", "provinciaauto", "B", "tituaut", "T",
@@ -430,13 +430,13 @@ namespace OBRALOR.Tests
             using (Ventana v = new Ventana("frmRPI", 1001))
             {
                 Tildar(v, new int[0], 1);
-                Boton(v, "button7");
+                Boton(v, "Formulario751PHJ");
                 Assert.True(Marcado(v, By.Id("cesion")));
                 Sociedad(v);
 
                 Ventana.Clic(Grilla(v, "dtPartes"), 1, "SELECCION");
                 Ventana.Clic(Grilla(v, "dtPartes"), 3, "SELECCION");
-                Boton(v, "button7");
+                Boton(v, "Formulario751PHJ");
                 Assert.True(Marcado(v, By.Id("cesion")));
                 Assert.False(Marcado(v, By.Id("inhi")));
                 Persona(v, "Sanchez", "Lucia", "2", "5432100", "23", "11", "1975", "Diaz", "Rosa");
@@ -451,7 +451,7 @@ namespace OBRALOR.Tests
             using (Ventana v = new Ventana("frmRPI", 1001))
             {
                 Tildar(v, new int[0], 0);
-                Boton(v, "button8");
+                Boton(v, "Formulario753PHJ");
                 Assert.EndsWith("/formularios/753PHJ.php", v.Driver.Url);
                 Campos(v, "email", Mail1, "nombre", "Jose Maria", "apellido", "Nuñez", "carnetauto", "5678", "registroauto", "12",
                     "partidoauto", "45", "provinciaauto", "B", "tituaut", "T", "casillero", "1234");
@@ -459,12 +459,12 @@ namespace OBRALOR.Tests
 
                 Ventana.Clic(Grilla(v, "dtPartes"), 0, "SELECCION");
                 Ventana.Clic(Grilla(v, "dtPartes"), 1, "SELECCION");
-                Boton(v, "button8");
+                Boton(v, "Formulario753PHJ");
                 Sociedad(v);
 
                 Ventana.Clic(Grilla(v, "dtPartes"), 1, "SELECCION");
                 Ventana.Clic(Grilla(v, "dtPartes"), 2, "SELECCION");
-                Boton(v, "button8");
+                Boton(v, "Formulario753PHJ");
                 Persona(v, "Sanchez", "Lucia", "2", "5432100", "23", "11", "1975", "Diaz", "Rosa");
                 Assert.Empty(v.Mensajes);
             }
@@ -479,7 +479,7 @@ namespace OBRALOR.Tests
             using (Ventana v = new Ventana("frmRPI", 1001))
             {
                 Tildar(v, new[] { 0 }, 0);
-                foreach (string boton in new[] { "button4", "button5", "button6", "button7", "button8" })
+                foreach (string boton in new[] { "Formulario752FR", "Formulario754FR", "Formulario754NM", "Formulario751PHJ", "Formulario753PHJ" })
                     Boton(v, boton);
                 Assert.Equal(Enumerable.Repeat("Error de Carga Página", 5), v.Mensajes);
             }
@@ -491,7 +491,7 @@ namespace OBRALOR.Tests
             Caso();
             using (Ventana v = new Ventana("frmRPI", 1001))
             {
-                Boton(v, "button9");
+                Boton(v, "Descargas");
                 Assert.EndsWith("//www.rpba.gov.ar/descargas/", v.Driver.Url);
                 Assert.Equal("Descargas", v.Driver.Title);
             }
@@ -503,7 +503,7 @@ namespace OBRALOR.Tests
             Caso();
             using (Ventana v = new Ventana("frmRPI", 1001))
             {
-                Boton(v, "button9");
+                Boton(v, "Descargas");
                 OpenQA.Selenium.Chrome.ChromeDriver navegador = v.Driver;
                 Assert.NotNull(navegador.Url);
                 v.Campo<ToolStripButton>("Salir").PerformClick();

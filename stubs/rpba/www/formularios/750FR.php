@@ -1,5 +1,5 @@
 <!-- Stand-in for the property registry's form 750FR (http://www.rpba.gov.ar/formularios/750FR.php),
-     driven by frmRPI's button1: only the fields the program fills, by the names and ids it uses. -->
+     driven by frmRPI's Formulario750FR: only the fields the program fills, by the names and ids it uses. -->
 <!DOCTYPE html>
 <html><head><meta charset="utf-8"><title>750FR - Certificado de dominio - folio real</title></head>
 <body>

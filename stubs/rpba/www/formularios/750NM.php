@@ -1,5 +1,5 @@
 <!-- Stand-in for the property registry's form 750NM (http://www.rpba.gov.ar/formularios/750NM.php),
-     driven by frmRPI's button2: only the fields the program fills, by the names and ids it uses. -->
+     driven by frmRPI's Formulario750NM: only the fields the program fills, by the names and ids it uses. -->
 <!DOCTYPE html>
 <html><head><meta charset="utf-8"><title>750NM - Certificado de dominio - nominativo</title></head>
 <body>

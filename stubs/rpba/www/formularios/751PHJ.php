@@ -1,5 +1,5 @@
 <!-- Stand-in for the property registry's form 751PHJ (http://www.rpba.gov.ar/formularios/751PHJ.php),
-     driven by frmRPI's button7: only the fields the program fills, by the names and ids it uses. -->
+     driven by frmRPI's Formulario751PHJ: only the fields the program fills, by the names and ids it uses. -->
 <!DOCTYPE html>
 <html><head><meta charset="utf-8"><title>751PHJ - Certificado de anotaciones personales</title></head>
 <body>

@@ -1,5 +1,5 @@
 <!-- Stand-in for the property registry's form 752FR (http://www.rpba.gov.ar/formularios/752FR.php),
-     driven by frmRPI's button4: only the fields the program fills, by the names and ids it uses. -->
+     driven by frmRPI's Formulario752FR: only the fields the program fills, by the names and ids it uses. -->
 <!DOCTYPE html>
 <html><head><meta charset="utf-8"><title>752FR - Informe de dominio - folio real</title></head>
 <body>

@@ -1,5 +1,5 @@
 <!-- Stand-in for the property registry's form 752NM (http://www.rpba.gov.ar/formularios/752NM.php),
-     driven by frmRPI's button3: only the fields the program fills, by the names and ids it uses. -->
+     driven by frmRPI's Formulario752NM: only the fields the program fills, by the names and ids it uses. -->
 <!DOCTYPE html>
 <html><head><meta charset="utf-8"><title>752NM - Informe de dominio - nominativo</title></head>
 <body>

@@ -1,5 +1,5 @@
 <!-- Stand-in for the property registry's form 753PHJ (http://www.rpba.gov.ar/formularios/753PHJ.php),
-     driven by frmRPI's button8: only the fields the program fills, by the names and ids it uses. -->
+     driven by frmRPI's Formulario753PHJ: only the fields the program fills, by the names and ids it uses. -->
 <!DOCTYPE html>
 <html><head><meta charset="utf-8"><title>753PHJ - Informe de anotaciones personales</title></head>
 <body>

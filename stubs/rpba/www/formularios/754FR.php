@@ -1,5 +1,5 @@
 <!-- Stand-in for the property registry's form 754FR (http://www.rpba.gov.ar/formularios/754FR.php),
-     driven by frmRPI's button5: only the fields the program fills, by the names and ids it uses. -->
+     driven by frmRPI's Formulario754FR: only the fields the program fills, by the names and ids it uses. -->
 <!DOCTYPE html>
 <html><head><meta charset="utf-8"><title>754FR - Copia de dominio - folio real</title></head>
 <body>

@@ -1,5 +1,5 @@
 <!-- Stand-in for the property registry's form 754NM (http://www.rpba.gov.ar/formularios/754NM.php),
-     driven by frmRPI's button6: only the fields the program fills, by the names and ids it uses. -->
+     driven by frmRPI's Formulario754NM: only the fields the program fills, by the names and ids it uses. -->
 <!DOCTYPE html>
 <html><head><meta charset="utf-8"><title>754NM - Copia de dominio - nominativo</title></head>
 <body>
