@@ -28,7 +28,7 @@ namespace OBRALOR.CapaWEB
 
         public string WProvincia = "";
 
-        private OpenQA.Selenium.Chrome.ChromeDriver driver;
+        private ChromeDriver driver;
 
         public string WFechaEscritura;
 
@@ -357,9 +357,9 @@ namespace OBRALOR.CapaWEB
                 // the catch.
                 driver.Manage().Timeouts().ImplicitWait = TimeSpan.FromSeconds(10);
                 IWebElement username = driver.FindElementByName("josso_username");
-                username.SendKeys(@Usuario);
+                username.SendKeys(Usuario);
                 IWebElement password = driver.FindElementByName("josso_password");
-                password.SendKeys(@Clave);
+                password.SendKeys(Clave);
                 IWebElement ingresar = driver.FindElementByName("Ingresar");
                 ingresar.Click();
 
@@ -376,9 +376,9 @@ namespace OBRALOR.CapaWEB
             {
                 driver.Manage().Timeouts().ImplicitWait = TimeSpan.FromSeconds(10);
                 IWebElement username = driver.FindElementByName("josso_username");
-                username.SendKeys(@Usuario);
+                username.SendKeys(Usuario);
                 IWebElement password = driver.FindElementByName("josso_password");
-                password.SendKeys(@Clave);
+                password.SendKeys(Clave);
                 IWebElement ingresar = driver.FindElementByName("enviar");
                 ingresar.Click();
 

@@ -1,10 +1,7 @@
 namespace OBRALOR.CapaWEB
 {
     using System;
-    using System.Data.OleDb;
     using System.Data.SqlClient;
-    using System.Drawing.Printing;
-    using System.Resources;
     using System.Windows.Forms;
     using OpenQA.Selenium;
     using OpenQA.Selenium.Chrome;
@@ -12,7 +9,7 @@ namespace OBRALOR.CapaWEB
     using OBRALOR.Clases;
     
 
-    public partial class frmRPI : System.Windows.Forms.Form
+    public partial class frmRPI : Form
     {
         /// <summary>
         /// Fills the registry's online inhibition/assignment form in a fresh Chrome session from
@@ -54,14 +51,14 @@ namespace OBRALOR.CapaWEB
             // Any earlier driver is closed first so that only one browser window is driven by this
             // form at a time.
             Cerrar_Driver();
-            ChromeDriverService driverService = ChromeDriverService.CreateDefaultService();          
+            ChromeDriverService service = ChromeDriverService.CreateDefaultService();          
             // Hides the chromedriver console window that would otherwise open next to the
             // application.
-            driverService.HideCommandPromptWindow = true;
+            service.HideCommandPromptWindow = true;
             ChromeOptions options = new ChromeOptions();
             try
             {
-                driver = new ChromeDriver(driverService, options);
+                driver = new ChromeDriver(service, options);
                 driver.Navigate().GoToUrl("http://www.rpba.gov.ar/formularios/751PHJ.php");
                 driver.FindElement(By.Name("email")).SendKeys(textEMail.Text);
                 driver.FindElement(By.Name("email2")).SendKeys(textEMail.Text);

@@ -393,7 +393,7 @@ namespace OBRALOR.CapaWEB
                 }
                 else
                 {
-                    System.Windows.Forms.MessageBox.Show("Casillero del Gestor debe ser un campo numérico", "Control Casillero");
+                    MessageBox.Show("Casillero del Gestor debe ser un campo numérico", "Control Casillero");
                 }
             }
         }

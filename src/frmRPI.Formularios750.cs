@@ -46,15 +46,15 @@ namespace OBRALOR.CapaWEB
                 Cerrar_Driver();
 
                 //creo instancia Driver
-                ChromeDriverService Maximizar = ChromeDriverService.CreateDefaultService();
+                ChromeDriverService service = ChromeDriverService.CreateDefaultService();
                 // Hides the chromedriver console window that would otherwise open next to the
                 // form.
-                Maximizar.HideCommandPromptWindow = true;
+                service.HideCommandPromptWindow = true;
 
-                ChromeOptions Maximizar2 = new ChromeOptions();
+                ChromeOptions options = new ChromeOptions();
                 try // Seteo instancia 
                 {
-                    driver = new ChromeDriver(Maximizar, Maximizar2);
+                    driver = new ChromeDriver(service, options);
 
                     // ABRO CERTIFICADO PARCIAL
                     driver.Navigate().GoToUrl("http://www.rpba.gov.ar/formularios/750FR.php");
@@ -387,15 +387,15 @@ namespace OBRALOR.CapaWEB
             Cerrar_Driver();
 
             //creo instancia Driver
-            ChromeDriverService Maximizar = ChromeDriverService.CreateDefaultService();
-            Maximizar.HideCommandPromptWindow = true;
+            ChromeDriverService service = ChromeDriverService.CreateDefaultService();
+            service.HideCommandPromptWindow = true;
 
-            ChromeOptions Maximizar2 = new ChromeOptions();
+            ChromeOptions options = new ChromeOptions();
             
             
             try // Seteo instancia 
             {
-                driver = new ChromeDriver(Maximizar, Maximizar2);
+                driver = new ChromeDriver(service, options);
 
                 // ABRO CERTIFICADO NOMINATIVO
                 driver.Navigate().GoToUrl("http://www.rpba.gov.ar/formularios/750NM.php");

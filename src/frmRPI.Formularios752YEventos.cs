@@ -17,12 +17,12 @@ namespace OBRALOR.CapaWEB {
             WError = "";
             // Closes any browser left from an earlier click before a new ChromeDriver is started.
             Cerrar_Driver();
-            ChromeDriverService _service = ChromeDriverService.CreateDefaultService();
-            _service.HideCommandPromptWindow = true;
+            ChromeDriverService service = ChromeDriverService.CreateDefaultService();
+            service.HideCommandPromptWindow = true;
 
-            ChromeOptions _options = new ChromeOptions();
+            ChromeOptions options = new ChromeOptions();
             try {
-                driver = new OpenQA.Selenium.Chrome.ChromeDriver(_service, _options);
+                driver = new ChromeDriver(service, options);
                 driver.Navigate().GoToUrl("http://www.rpba.gov.ar/formularios/752NM.php");
 
                 WError = "email";
@@ -66,12 +66,12 @@ namespace OBRALOR.CapaWEB {
                     foreach (string l in Provincias.Split(delimitador)) {
                         if (l.Contains(dr["DESCRIPCION"].ToString())) {
                             //Selecciona la provincia
-                            OpenQA.Selenium.Support.UI.SelectElement selector = new OpenQA.Selenium.Support.UI.SelectElement(driver.FindElement(By.Id("provinciaauto")));
+                            SelectElement selector = new SelectElement(driver.FindElement(By.Id("provinciaauto")));
                             selector.SelectByValue(l.Substring(0, 1));
                             break;
                         }
                     }
-                    OpenQA.Selenium.Support.UI.SelectElement selector1 = new OpenQA.Selenium.Support.UI.SelectElement(driver.FindElement(By.Id("tituaut")));
+                    SelectElement selector1 = new SelectElement(driver.FindElement(By.Id("tituaut")));
                     // Condition code 4 selects option "T". Every other code, including any
                     // unexpected one, selects "A". Convert.ToInt32 throws on an empty or
                     // non-numeric value, and the catch then reports it.
@@ -96,7 +96,7 @@ namespace OBRALOR.CapaWEB {
                     WError = "motivos";
                     //Combo de fundamentación
                     try {
-                        OpenQA.Selenium.Support.UI.SelectElement selector1 = new OpenQA.Selenium.Support.UI.SelectElement(driver.FindElement(By.Id("motivos")));
+                        SelectElement selector1 = new SelectElement(driver.FindElement(By.Id("motivos")));
                         selector1.SelectByValue(dr["ARBA_INFORME"].ToString());
                     }
                     catch {
@@ -146,11 +146,11 @@ namespace OBRALOR.CapaWEB {
                             WError = "partido inscripción";
 
                             //Partido de inscripción
-                            OpenQA.Selenium.Support.UI.SelectElement selector1 = new OpenQA.Selenium.Support.UI.SelectElement(driver.FindElement(By.Id("partidoins")));
+                            SelectElement selector1 = new SelectElement(driver.FindElement(By.Id("partidoins")));
                             selector1.SelectByValue(dr["CODIGO"].ToString());
                             ////Datos del Inmueble
                             WError = "circunscripcion";
-                            driver.FindElement(By.Name("circunscripcion")).SendKeys(System.Convert.ToString(Varias.Romano_a_Arabigo(dr["CCIRC"].ToString())));
+                            driver.FindElement(By.Name("circunscripcion")).SendKeys(Convert.ToString(Varias.Romano_a_Arabigo(dr["CCIRC"].ToString())));
                             WError = "seccion";
                             // Each lot field is passed through CamposNumericos for the N box and
                             // through CamposLetras for the L box, both taken from the same trimmed
@@ -253,14 +253,14 @@ namespace OBRALOR.CapaWEB {
         /// </summary>
         private void Formulario752FR_Click(object sender, EventArgs e) {
             Cerrar_Driver();
-            ChromeDriverService _service = ChromeDriverService.CreateDefaultService();
-            _service.HideCommandPromptWindow = true;
+            ChromeDriverService service = ChromeDriverService.CreateDefaultService();
+            service.HideCommandPromptWindow = true;
 
-            ChromeOptions _options = new ChromeOptions();
+            ChromeOptions options = new ChromeOptions();
 
 
             try {
-                driver = new OpenQA.Selenium.Chrome.ChromeDriver(_service, _options);
+                driver = new ChromeDriver(service, options);
                 driver.Navigate().GoToUrl("http://www.rpba.gov.ar/formularios/752FR.php");
 
  
@@ -289,12 +289,12 @@ namespace OBRALOR.CapaWEB {
                     foreach (string l in Provincias.Split(delimitador)) {
                         if (l.Contains(dr["DESCRIPCION"].ToString())) {
                             //Selecciona la provincia
-                            OpenQA.Selenium.Support.UI.SelectElement selector = new OpenQA.Selenium.Support.UI.SelectElement(driver.FindElement(By.Id("provinciaauto")));
+                            SelectElement selector = new SelectElement(driver.FindElement(By.Id("provinciaauto")));
                             selector.SelectByValue(l.Substring(0, 1));
                             break;
                         }
                     }
-                    OpenQA.Selenium.Support.UI.SelectElement selector1 = new OpenQA.Selenium.Support.UI.SelectElement(driver.FindElement(By.Id("tituaut")));
+                    SelectElement selector1 = new SelectElement(driver.FindElement(By.Id("tituaut")));
                     if (Convert.ToInt32(dr["C_CONDICION"].ToString()) == 4)
                         selector1.SelectByValue("T");
                     else
@@ -315,7 +315,7 @@ namespace OBRALOR.CapaWEB {
                     dr.Read();
                     //Combo de fundamentación
                     try {
-                        OpenQA.Selenium.Support.UI.SelectElement selector1 = new OpenQA.Selenium.Support.UI.SelectElement(driver.FindElement(By.Id("motivos")));
+                        SelectElement selector1 = new SelectElement(driver.FindElement(By.Id("motivos")));
                         selector1.SelectByValue(dr["ARBA_INFORME"].ToString());
                     } catch {
                     }
@@ -354,7 +354,7 @@ namespace OBRALOR.CapaWEB {
 
 
                             ////Partido de inscripción
-                            OpenQA.Selenium.Support.UI.SelectElement selector1 = new OpenQA.Selenium.Support.UI.SelectElement(driver.FindElement(By.Id("partidoins")));
+                            SelectElement selector1 = new SelectElement(driver.FindElement(By.Id("partidoins")));
                             selector1.SelectByValue(dr["CODIGO"].ToString());
                             driver.FindElement(By.Name("matricula")).SendKeys(Clases.Varias.CamposNumericos(dr["INSCRIPCION"].ToString()));
                             String UFUC = "";
@@ -365,7 +365,7 @@ namespace OBRALOR.CapaWEB {
                                     UFUC = dr["UFUC"].ToString();
                             }
                             driver.FindElement(By.Name("ufins")).SendKeys(UFUC);
-                            driver.FindElement(By.Name("circunscripcion")).SendKeys(System.Convert.ToString(Varias.Romano_a_Arabigo(dr["CCIRC"].ToString())));
+                            driver.FindElement(By.Name("circunscripcion")).SendKeys(Convert.ToString(Varias.Romano_a_Arabigo(dr["CCIRC"].ToString())));
                             driver.FindElement(By.Name("seccion")).SendKeys(Clases.Varias.CamposLetras(dr["CSECC"].ToString().Trim()));
                             driver.FindElement(By.Name("chacraN")).SendKeys(Clases.Varias.CamposNumericos(dr["CHACRA"].ToString().Trim()));
                             driver.FindElement(By.Name("chacraL")).SendKeys(Clases.Varias.CamposLetras(dr["CHACRA"].ToString().Trim()));

@@ -9,7 +9,7 @@ using OpenQA.Selenium.Support.UI;
 
 namespace OBRALOR.CapaWEB
 {
-	public partial class frmRPI : System.Windows.Forms.Form
+	public partial class frmRPI : Form
 	{
 
 	    /// <summary>
@@ -22,18 +22,18 @@ namespace OBRALOR.CapaWEB
             // Runs before the field is given a new driver, so the earlier browser is dealt with
             // before its reference is lost.
             Cerrar_Driver();
-            ChromeDriverService cdService = ChromeDriverService.CreateDefaultService();
+            ChromeDriverService service = ChromeDriverService.CreateDefaultService();
             // Hides the chromedriver console window that would otherwise open next to the form.
-            cdService.HideCommandPromptWindow = true;
+            service.HideCommandPromptWindow = true;
 
-            var cdOptions = new ChromeOptions();
+            var options = new ChromeOptions();
 
             try
             {
                 // From here on, any exception lands in the catch at the end. Filling stops where
                 // it failed, a page load message is shown, and the browser keeps whatever was
                 // typed so far.
-                driver = new ChromeDriver(cdService, cdOptions);
+                driver = new ChromeDriver(service, options);
 
                 driver.Navigate().GoToUrl("http://www.rpba.gov.ar/formularios/754FR.php");
                 driver.FindElement(By.Name("email")).SendKeys(textEMail.Text);
@@ -227,16 +227,16 @@ namespace OBRALOR.CapaWEB
 		private void Formulario754NM_Click(object sender, EventArgs e)
 		{
             Cerrar_Driver();
-            ChromeDriverService cdService = ChromeDriverService.CreateDefaultService();
-            cdService.HideCommandPromptWindow = true;
+            ChromeDriverService service = ChromeDriverService.CreateDefaultService();
+            service.HideCommandPromptWindow = true;
 
-            var cdOptions = new ChromeOptions();
+            var options = new ChromeOptions();
 
             try
             {
                 // Any exception after this point ends the filling in the catch at the end with a
                 // page load message, and the browser stays open with a partly filled form.
-                driver = new ChromeDriver(cdService, cdOptions);
+                driver = new ChromeDriver(service, options);
 
                 driver.Navigate().GoToUrl("http://www.rpba.gov.ar/formularios/754NM.php");
                 driver.FindElement(By.Name("email")).SendKeys(textEMail.Text);

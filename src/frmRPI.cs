@@ -288,8 +288,8 @@ namespace OBRALOR.CapaWEB
                 dtPartes.Rows[Row].Cells["C_PARTE"].Value = myRow["C_PARTE"].ToString();
                 dtPartes.Rows[Row].Cells["TIPO"].Value = myRow["DESCRIPCION"].ToString();
                 dtPartes.Rows[Row].Cells["PARTE"].Value = OBRALOR.Clases.Varias.SacoAcentos(myRow["APELLIDO"].ToString()) + ' ' + OBRALOR.Clases.Varias.SacoAcentos(myRow["NOMBRES"].ToString());
-                dtPartes.Rows[Row].Cells["ID_PARTE"].Value = myRow["ID_PARTE"].ToString(); ;
-                dtPartes.Rows[Row].Cells["ID_PARTICIPANTE"].Value = 0; ;
+                dtPartes.Rows[Row].Cells["ID_PARTE"].Value = myRow["ID_PARTE"].ToString();
+                dtPartes.Rows[Row].Cells["ID_PARTICIPANTE"].Value = 0;
             }
             myConnection.Close();
 

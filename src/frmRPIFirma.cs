@@ -336,14 +336,14 @@ namespace OBRALOR.CapaWEB
             // new browser and a new sign-in.
             Cerrar_Driver();
 
-            ChromeDriverService chromeservice = ChromeDriverService.CreateDefaultService();
+            ChromeDriverService service = ChromeDriverService.CreateDefaultService();
             // Keeps the chromedriver console window from appearing next to the form.
-            chromeservice.HideCommandPromptWindow = true;
-            ChromeOptions options1 = new ChromeOptions();
+            service.HideCommandPromptWindow = true;
+            ChromeOptions options = new ChromeOptions();
 
             try
             {
-                driver = new ChromeDriver(chromeservice, options1);
+                driver = new ChromeDriver(service, options);
 
                 driver.Navigate().GoToUrl("https://servicios.rpba.gov.ar/");
                 string WClave = "";
@@ -533,7 +533,7 @@ namespace OBRALOR.CapaWEB
                                 if(nombres1 == "") nombres1 = FilaParte.Cells["PARTE"].Value.ToString(); else nombres1 = nombres1 + ", " + FilaParte.Cells["PARTE"].Value.ToString();
                             }
                         }
-                        driver.FindElement(By.Name("titularDominio1")).SendKeys((nombres1));
+                        driver.FindElement(By.Name("titularDominio1")).SendKeys(nombres1);
                         break;
                     case 2:
                     case 3:
@@ -649,7 +649,7 @@ namespace OBRALOR.CapaWEB
                                 if(nombres == "")nombres = FilaParte.Cells["PARTE"].Value.ToString(); else nombres = nombres + ", " + FilaParte.Cells["PARTE"].Value.ToString();
                             }
                         }
-                        driver.FindElement(By.Name("titularesYObservaciones")).SendKeys((nombres));
+                        driver.FindElement(By.Name("titularesYObservaciones")).SendKeys(nombres);
                         break;
                     case 4:
                     case 5:
@@ -878,7 +878,7 @@ namespace OBRALOR.CapaWEB
                                                 // session waits at most 10 seconds, because the
                                                 // implicit wait applies to the session and not just
                                                 // the next call.
-                                                driver.Manage().Timeouts().ImplicitWait = System.TimeSpan.FromSeconds(10);
+                                                driver.Manage().Timeouts().ImplicitWait = TimeSpan.FromSeconds(10);
                                             }
                                             conexion2.Close();
                                             //TIPO SOCIETARIO
@@ -898,7 +898,7 @@ namespace OBRALOR.CapaWEB
                                                 // portal's 'tipoSocietario' list, or SelectByValue
                                                 // throws.
                                                 CAT.SelectByValue(registro2["C_SOCIEDAD_RPI"].ToString());
-                                                driver.Manage().Timeouts().ImplicitWait = System.TimeSpan.FromSeconds(10);
+                                                driver.Manage().Timeouts().ImplicitWait = TimeSpan.FromSeconds(10);
                                             }
                                             conexion2.Close();
 
@@ -995,7 +995,7 @@ namespace OBRALOR.CapaWEB
                                 if(nombres2 == "") nombres2 = FilaParte.Cells["PARTE"].Value.ToString(); else nombres2 = nombres2 + ", " + FilaParte.Cells["PARTE"].Value.ToString();
                             }
                         }
-                        driver.FindElement(By.Name("titularesYObservaciones")).SendKeys((nombres2));
+                        driver.FindElement(By.Name("titularesYObservaciones")).SendKeys(nombres2);
                         break;
                     case 12:
                     case 13:
@@ -1083,7 +1083,7 @@ namespace OBRALOR.CapaWEB
                         }
                         // For these copy forms the party names go into 'continuacion' instead
                         // of a title field.
-                        driver.FindElement(By.Name("continuacion")).SendKeys((nombres3));
+                        driver.FindElement(By.Name("continuacion")).SendKeys(nombres3);
                         break;
                     case 14:
                     case 15:
