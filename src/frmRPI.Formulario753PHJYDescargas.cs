@@ -88,13 +88,13 @@ namespace OBRALOR.CapaWEB
                         }
                     }
 
-                    SelectElement elementTipoDoc = new SelectElement(driver.FindElement(By.Id("tituaut")));
+                    SelectElement elementCondicion = new SelectElement(driver.FindElement(By.Id("tituaut")));
                     // Condition 4 selects "T" and every other condition selects "A". A non-numeric
                     // C_CONDICION throws and ends the fill.
                     if (Convert.ToInt32(drBD["C_CONDICION"].ToString()) == 4)
-                        elementTipoDoc.SelectByValue("T");
+                        elementCondicion.SelectByValue("T");
                     else
-                        elementTipoDoc.SelectByValue("A");
+                        elementCondicion.SelectByValue("A");
                 }
                 cnBD.Close();
 

@@ -101,39 +101,39 @@ namespace OBRALOR.CapaWEB
             DataSetValor.Tables.Clear();
             DataTValor.Clear();
 
-            string MiVariable;
-            MiVariable = "Certificado de Dominio Inmueble  no Matriculado (Ley 2378) - Trámite Simple;";
-            MiVariable = MiVariable + "Certificado de Dominio Inmueble no Matriculado (Ley 2378) - Trámite Urgente;";
-            MiVariable = MiVariable + "Certificado de Dominio Inmueble Matriculado (Folio Real) - Trámite Simple;";
-            MiVariable = MiVariable + "Certificado de Dominio Inmueble Matriculado (Folio Real) - Trámite Urgente;";
-            MiVariable = MiVariable + "Certificado de Anotaciones Personales. Cesión de acciones y derechos hereditarios - Trámite Simple;";
-            MiVariable = MiVariable + "Certificado de Anotaciones Personales. Cesión de acciones y derechos hereditarios - Trámite Urgente;";
-            MiVariable = MiVariable + "Certificado de Anotaciones Personales. Inhibición Persona Humana - Trámite Simple;";
-            MiVariable = MiVariable + "Certificado de Anotaciones Personales Inhibición Persona Humana - Trámite Urgente;";
-            MiVariable = MiVariable + "Certificado de Anotaciones Personales Inhibición Personas Jurídicas - Trámite Simple;";
-            MiVariable = MiVariable + "Certificado de Anotaciones Personales. Inhibición Persona Jurídica - Trámite Urgente;";
-            MiVariable = MiVariable + "Informe de Dominio Inmueble Matriculado (Folio Real) - Trámite Simple;";
-            MiVariable = MiVariable + "Informe de Dominio Inmueble Matriculado (Folio Real) - Trámite Urgente;";
-            MiVariable = MiVariable + "Informe de Dominio Inmueble no Matriculado (Ley 2378) - Trámite Simple;";
-            MiVariable = MiVariable + "Informe de Dominio Inmueble no Matriculado (Ley 2378) - Trámite Urgente;";
-            MiVariable = MiVariable + "Informe de Anotaciones Personales. Cesión de acciones y derechos hereditarios - Trámite Simple;";
-            MiVariable = MiVariable + "Informe de Anotaciones Personales. Cesión de acciones y derechos hereditarios - Trámite Urgente;";
-            MiVariable = MiVariable + "Informe de Anotaciones Personales. Inhibición Persona Humana - Trámite Simple;";
-            MiVariable = MiVariable + "Informe de Anotaciones Personales. Inhibición Persona Humana - Trámite Urgente;";
-            MiVariable = MiVariable + "Informe de Anotaciones Personales. Inhibición Persona Jurídica - Trámite Simple;";
-            MiVariable = MiVariable + "Informe de Anotaciones Personales. Inhibición Persona Jurídica - Trámite Urgente;";
-            MiVariable = MiVariable + "Copia de Dominio Inmueble Matriculado (Folio Real) - Trámite Simple;";
-            MiVariable = MiVariable + "Copia de Dominio Inmueble Matriculado (Folio Real) - Trámite Urgente;";
-            MiVariable = MiVariable + "Copia de Dominio Inmueble no Matriculado (Ley 2378) - Trámite Simple;";
-            MiVariable = MiVariable + "Copia de Dominio Inmueble no Matriculado (Ley 2378) - Trámite Urgente;";
-            MiVariable = MiVariable + "Consulta al Índice de Titulares - Trámite Simple;";
-            MiVariable = MiVariable + "Consulta al Índice de Titulares - Trámite Urgente;";
-            MiVariable = MiVariable + "Estado de las solicitudes realizadas por número de operación o rango de fechas;";
+            string Formularios;
+            Formularios = "Certificado de Dominio Inmueble  no Matriculado (Ley 2378) - Trámite Simple;";
+            Formularios = Formularios + "Certificado de Dominio Inmueble no Matriculado (Ley 2378) - Trámite Urgente;";
+            Formularios = Formularios + "Certificado de Dominio Inmueble Matriculado (Folio Real) - Trámite Simple;";
+            Formularios = Formularios + "Certificado de Dominio Inmueble Matriculado (Folio Real) - Trámite Urgente;";
+            Formularios = Formularios + "Certificado de Anotaciones Personales. Cesión de acciones y derechos hereditarios - Trámite Simple;";
+            Formularios = Formularios + "Certificado de Anotaciones Personales. Cesión de acciones y derechos hereditarios - Trámite Urgente;";
+            Formularios = Formularios + "Certificado de Anotaciones Personales. Inhibición Persona Humana - Trámite Simple;";
+            Formularios = Formularios + "Certificado de Anotaciones Personales Inhibición Persona Humana - Trámite Urgente;";
+            Formularios = Formularios + "Certificado de Anotaciones Personales Inhibición Personas Jurídicas - Trámite Simple;";
+            Formularios = Formularios + "Certificado de Anotaciones Personales. Inhibición Persona Jurídica - Trámite Urgente;";
+            Formularios = Formularios + "Informe de Dominio Inmueble Matriculado (Folio Real) - Trámite Simple;";
+            Formularios = Formularios + "Informe de Dominio Inmueble Matriculado (Folio Real) - Trámite Urgente;";
+            Formularios = Formularios + "Informe de Dominio Inmueble no Matriculado (Ley 2378) - Trámite Simple;";
+            Formularios = Formularios + "Informe de Dominio Inmueble no Matriculado (Ley 2378) - Trámite Urgente;";
+            Formularios = Formularios + "Informe de Anotaciones Personales. Cesión de acciones y derechos hereditarios - Trámite Simple;";
+            Formularios = Formularios + "Informe de Anotaciones Personales. Cesión de acciones y derechos hereditarios - Trámite Urgente;";
+            Formularios = Formularios + "Informe de Anotaciones Personales. Inhibición Persona Humana - Trámite Simple;";
+            Formularios = Formularios + "Informe de Anotaciones Personales. Inhibición Persona Humana - Trámite Urgente;";
+            Formularios = Formularios + "Informe de Anotaciones Personales. Inhibición Persona Jurídica - Trámite Simple;";
+            Formularios = Formularios + "Informe de Anotaciones Personales. Inhibición Persona Jurídica - Trámite Urgente;";
+            Formularios = Formularios + "Copia de Dominio Inmueble Matriculado (Folio Real) - Trámite Simple;";
+            Formularios = Formularios + "Copia de Dominio Inmueble Matriculado (Folio Real) - Trámite Urgente;";
+            Formularios = Formularios + "Copia de Dominio Inmueble no Matriculado (Ley 2378) - Trámite Simple;";
+            Formularios = Formularios + "Copia de Dominio Inmueble no Matriculado (Ley 2378) - Trámite Urgente;";
+            Formularios = Formularios + "Consulta al Índice de Titulares - Trámite Simple;";
+            Formularios = Formularios + "Consulta al Índice de Titulares - Trámite Urgente;";
+            Formularios = Formularios + "Estado de las solicitudes realizadas por número de operación o rango de fechas;";
 
             Char delimitador = ';';
             // Every entry, the last one included, ends in ';'; the empty string after the last one
             // is dropped, so the grid gets the 27 named forms.
-            var listaCampos = MiVariable.Split(new[] { delimitador }, StringSplitOptions.RemoveEmptyEntries);
+            var listaCampos = Formularios.Split(new[] { delimitador }, StringSplitOptions.RemoveEmptyEntries);
 
             int consecutivo = 0;
 
@@ -455,8 +455,8 @@ namespace OBRALOR.CapaWEB
                             // Folio, year of FECHA, then a trailing dash. For example, FOLIO
                             // "1234" with FECHA in 2015 gives "1234-2015-", and the part after the
                             // last dash is left for the user.
-                            string MiPartida = registro1["FOLIO"].ToString() + "-" + Convert.ToDateTime(registro1["FECHA"].ToString()).Year + "-";
-                            driver.FindElement(By.Name("inscripcionDominioFolioAnioLegajoDH")).SendKeys(MiPartida);
+                            string FolioAnio = registro1["FOLIO"].ToString() + "-" + Convert.ToDateTime(registro1["FECHA"].ToString()).Year + "-";
+                            driver.FindElement(By.Name("inscripcionDominioFolioAnioLegajoDH")).SendKeys(FolioAnio);
                         }
                         conexion1.Close();
 
@@ -961,12 +961,12 @@ namespace OBRALOR.CapaWEB
                                     driver.FindElement(By.Name("parcelaL")).SendKeys(Varias.CamposLetras(registro1["CPARC"].ToString().Trim()));
                                     driver.FindElement(By.Name("subparcela")).SendKeys(registro1["SUBPARCELA"].ToString().Trim());
                                     string designacion="";
-                                    List<IWebElement> MiPartido = new List<IWebElement>();
-                                    MiPartido.AddRange(driver.FindElements(By.XPath("//*[@id='tipoDesign']")));
+                                    List<IWebElement> tipoDesign = new List<IWebElement>();
+                                    tipoDesign.AddRange(driver.FindElements(By.XPath("//*[@id='tipoDesign']")));
                                     // The first 'tipoDesign' radio is clicked before choosing the
                                     // designation type. It exists only on the forms that use it
                                     // here.
-                                    MiPartido[0].Click();
+                                    tipoDesign[0].Click();
                                     List<IWebElement> tipod = new List<IWebElement>();
                                     tipod.AddRange(driver.FindElements(By.XPath("//*[@id='tipoDesignacionT']")));
                                     if (registro1["C_SEGUN"].ToString().Trim() == "1") //urbano
@@ -1019,8 +1019,8 @@ namespace OBRALOR.CapaWEB
                         if (registro1.HasRows == true)
                         {
                             registro1.Read();
-                            string MiPartida = registro1["FOLIO"].ToString() + "-" + Convert.ToDateTime(registro1["FECHA"].ToString()).Year + "-";
-                            driver.FindElement(By.Name("inscripcionDominioFolioAnioLegajoDH")).SendKeys(MiPartida);
+                            string FolioAnio = registro1["FOLIO"].ToString() + "-" + Convert.ToDateTime(registro1["FECHA"].ToString()).Year + "-";
+                            driver.FindElement(By.Name("inscripcionDominioFolioAnioLegajoDH")).SendKeys(FolioAnio);
                         }
                         conexion1.Close();
 
@@ -1297,9 +1297,9 @@ namespace OBRALOR.CapaWEB
                                     driver.FindElement(By.Name("subparcela")).SendKeys(registro1["SUBPARCELA"].ToString().Trim());
                                     
                                     string designacion = "";
-                                    List<IWebElement> MiPartido = new List<IWebElement>();
-                                    MiPartido.AddRange(driver.FindElements(By.XPath("//*[@id='tipoDesign']")));
-                                    MiPartido[0].Click();
+                                    List<IWebElement> tipoDesign = new List<IWebElement>();
+                                    tipoDesign.AddRange(driver.FindElements(By.XPath("//*[@id='tipoDesign']")));
+                                    tipoDesign[0].Click();
                                     List<IWebElement> tipod = new List<IWebElement>();
                                     tipod.AddRange(driver.FindElements(By.XPath("//*[@id='tipoDesignacionT']")));
                                     if (registro1["C_SEGUN"].ToString().Trim() == "1") //urbano
