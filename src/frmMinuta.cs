@@ -127,8 +127,7 @@ namespace OBRALOR.CapaWEB
 
             SqlConnection conn = new SqlConnection(Program.Variables.WBaseMG);
 
-            string sqlQuery = "";
-            sqlQuery = "select INMPBA.*, INMPBA_PARTIDAS.DESCRIPCION AS PARTIDA, T_PARTIDAS.DESCRIPCION AS DPARTIDA " +
+            string sqlQuery = "select INMPBA.*, INMPBA_PARTIDAS.DESCRIPCION AS PARTIDA, T_PARTIDAS.DESCRIPCION AS DPARTIDA " +
                         " from INMPBA LEFT JOIN (INMPBA_PARTIDAS INNER JOIN T_PARTIDAS on T_PARTIDAS.C_PARTIDA = INMPBA_PARTIDAS.C_PARTIDA) ON INMPBA_PARTIDAS.C_INMUEBLE = INMPBA.C_INMUEBLE " +
                         " WHERE C_ASUNTO = @C_ASUNTO ORDER BY SUBPARCELA, INMPBA.C_INMUEBLE";
             SqlDataAdapter adapter = new SqlDataAdapter(sqlQuery, conn);
@@ -183,7 +182,7 @@ namespace OBRALOR.CapaWEB
 
             // The first property becomes current, so WC_Inmueble ends on its code and not on the
             // last code read in the loop.
-            dgInmueble.CurrentCell = dgInmueble.Rows[0].Cells[1];
+            dgInmueble.CurrentCell = dgInmueble.Rows[0].Cells["SEL_INMUEBLE"];
             WC_Inmueble = Convert.ToInt32(dgInmueble.CurrentRow.Cells["C_INMUEBLE"].Value.ToString());
 
             conn.Close();
@@ -239,7 +238,6 @@ namespace OBRALOR.CapaWEB
                 dtPartes.Rows[wRow].Cells["C_PARTE"].Value = rowDatos["C_PARTICIPANTE"].ToString();
                 dtPartes.Rows[wRow].Cells["TIPO"].Value = rowDatos["DESCRIPCION"].ToString() + " (Inhibición)";
                 dtPartes.Rows[wRow].Cells["PARTE"].Value = Varias.SacoAcentos(rowDatos["APELLIDO"].ToString())+ " " + Varias.SacoAcentos(rowDatos["NOMBRES"].ToString());
-                dtPartes.Rows[wRow].Cells["ID_PARTE"].Value = 0;
                 dtPartes.Rows[wRow].Cells["ID_PARTE"].Value = 0;
                 dtPartes.Rows[wRow].Cells["ID_PARTICIPANTE"].Value = rowDatos["ID_PARTICIPANTE"].ToString();
 

@@ -368,9 +368,8 @@ namespace OBRALOR.CapaWEB
 
         private void dtGestores_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
-            // Column 5 is taken to be the CASILLERO column. Reordering the grid columns requires
-            // changing this index.
-            if (e.ColumnIndex == 5)
+            // Only an edit of the CASILLERO column is saved.
+            if (e.ColumnIndex == CASILLERO.Index)
             {
                 // A cleared mailbox is stored as "0" rather than as an empty value.
                 if (dtGestores.Rows[e.RowIndex].Cells["CASILLERO"].Value.ToString().Trim() == "")
@@ -381,8 +380,7 @@ namespace OBRALOR.CapaWEB
                 if (Varias.EsEntero(dtGestores.Rows[e.RowIndex].Cells["CASILLERO"].Value.ToString()))
                 {
                     SqlConnection cnBDA = new SqlConnection(Program.Variables.WBaseMG);
-                    string SQLBDA = "";
-                    SQLBDA = "UPDATE CLIENTES SET CASILLERO = @CASILLERO WHERE C_CLIENTE = @C_CLIENTE";
+                    string SQLBDA = "UPDATE CLIENTES SET CASILLERO = @CASILLERO WHERE C_CLIENTE = @C_CLIENTE";
                     SqlCommand cmdBDA = new SqlCommand(SQLBDA, cnBDA);
                     // Each edit writes straight to the database, with no separate save step.
                     cmdBDA.Parameters.AddWithValue("@CASILLERO", dtGestores.Rows[e.RowIndex].Cells["CASILLERO"].Value.ToString());

@@ -262,7 +262,7 @@ namespace OBRALOR.CapaWEB
             // Selects the first property so WC_Inmueble holds its code after loading rather than
             // the last one read in the loop; Rows[0] exists because an empty result returned
             // earlier.
-            dgInmueble.CurrentCell = dgInmueble.Rows[0].Cells[1];
+            dgInmueble.CurrentCell = dgInmueble.Rows[0].Cells["SEL_INMUEBLE"];
             WC_Inmueble = Convert.ToInt32(dgInmueble.CurrentRow.Cells["C_INMUEBLE"].Value.ToString());
             myConnection.Close();
         }
@@ -312,7 +312,6 @@ namespace OBRALOR.CapaWEB
                 dtPartes.Rows[Row].Cells["PARTE"].Value = OBRALOR.Clases.Varias.SacoAcentos(myRow["APELLIDO"].ToString()) + ' ' + OBRALOR.Clases.Varias.SacoAcentos(myRow["NOMBRES"].ToString());
                 // Participant rows carry ID_PARTE 0 and party rows carry ID_PARTICIPANTE 0; a
                 // nonzero value in one of the two columns tells which table the row came from.
-                dtPartes.Rows[Row].Cells["ID_PARTE"].Value = 0; 
                 dtPartes.Rows[Row].Cells["ID_PARTE"].Value = 0; 
                 dtPartes.Rows[Row].Cells["ID_PARTICIPANTE"].Value = myRow["ID_PARTICIPANTE"].ToString(); 
 

@@ -166,9 +166,7 @@ namespace OBRALOR.CapaWEB
         {
             dgInmueble.Rows.Clear();
             SqlConnection conexion = new SqlConnection(Program.Variables.WBaseMG);
-            string sql = "";
-
-            sql = "select INMPBA.*, INMPBA_PARTIDAS.DESCRIPCION AS PARTIDA, T_PARTIDAS.DESCRIPCION AS DPARTIDA  from INMPBA LEFT JOIN (INMPBA_PARTIDAS INNER JOIN T_PARTIDAS on T_PARTIDAS.C_PARTIDA = INMPBA_PARTIDAS.C_PARTIDA) ON INMPBA_PARTIDAS.C_INMUEBLE = INMPBA.C_INMUEBLE  WHERE C_ASUNTO = " + WC_Asunto + " ORDER BY SUBPARCELA, INMPBA.C_INMUEBLE";
+            string sql = "select INMPBA.*, INMPBA_PARTIDAS.DESCRIPCION AS PARTIDA, T_PARTIDAS.DESCRIPCION AS DPARTIDA  from INMPBA LEFT JOIN (INMPBA_PARTIDAS INNER JOIN T_PARTIDAS on T_PARTIDAS.C_PARTIDA = INMPBA_PARTIDAS.C_PARTIDA) ON INMPBA_PARTIDAS.C_INMUEBLE = INMPBA.C_INMUEBLE  WHERE C_ASUNTO = " + WC_Asunto + " ORDER BY SUBPARCELA, INMPBA.C_INMUEBLE";
 
             SqlDataAdapter da = new SqlDataAdapter(sql, conexion);
             DataTable Dt = new DataTable();
@@ -214,7 +212,7 @@ namespace OBRALOR.CapaWEB
             
             // Selects the first property so that WC_Inmueble ends as that row's code, not the last
             // one read in the loop.
-            dgInmueble.CurrentCell = dgInmueble.Rows[0].Cells[1];
+            dgInmueble.CurrentCell = dgInmueble.Rows[0].Cells["SEL_INMUEBLE"];
             WC_Inmueble = Convert.ToInt32(dgInmueble.CurrentRow.Cells["C_INMUEBLE"].Value.ToString());
             conexion.Close();
         }
