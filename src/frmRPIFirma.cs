@@ -133,11 +133,11 @@ namespace OBRALOR.CapaWEB
             Char delimitador = ';';
             // Every entry, the last one included, ends in ';'; the empty string after the last one
             // is dropped, so the grid gets the 27 named forms.
-            var listaCampos = Formularios.Split(new[] { delimitador }, StringSplitOptions.RemoveEmptyEntries);
+            var listaFormularios = Formularios.Split(new[] { delimitador }, StringSplitOptions.RemoveEmptyEntries);
 
             int consecutivo = 0;
 
-            foreach (string nombre in listaCampos)
+            foreach (string nombre in listaFormularios)
             {
                 // IDs start at 1, so the hidden ID equals the row index plus 1, which is also the
                 // XPath row number clicked in DtForms_CellClick.
